@@ -1,0 +1,9 @@
+namespace AlgSimulation.Helper
+{
+    /// <summary>
+    /// This class has no members.
+    /// </summary>
+    class AppConfigReadHelper
+    {
+    }
+}
