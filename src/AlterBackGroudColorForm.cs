@@ -6,6 +6,11 @@ using System.Windows.Forms;
 namespace AlgSimulation
 {
     /// <summary>
+    /// Receives the colour chosen in AlterBackGroudColorForm.
+    /// </summary>
+    public delegate void GetColor(Color color);
+
+    /// <summary>
     /// Dialog for picking a background colour, either from a 20 by 12 grid of swatches or by typed
     /// red, green and blue values. The chosen colour is passed out through getColor.
     /// </summary>

@@ -19,8 +19,7 @@ namespace AlgSimulation
         /// </summary>
         public Heap()
         {
-            // This array has only slot 0, so the first Insert writes Data[1] past its end; the
-            // array is never grown.
+            // This array has only slot 0; Insert grows it when it is full.
             Data = new T[1];//初始化大小为1
             Size = 0;//行列化0为当前数据个数
         }
@@ -30,7 +29,7 @@ namespace AlgSimulation
         public Heap(int n)//构造函数
         {
             // The capacity is n, for example Heap(5) allocates 6 slots and holds items in 1..5; a
-            // sixth Insert writes beyond the array.
+            // sixth Insert grows the array.
             Data = new T[n + 1];//数组还可以存储N个数据
             Size = 0;//数组中存储的数据为0
         }
@@ -79,6 +78,10 @@ namespace AlgSimulation
         public void Insert(T data)//插入一个数据
         {
             Size++;//SIZE+1
+            if (Size == Data.Length)//数组已满则扩容
+            {
+                Array.Resize(ref Data, Data.Length * 2);
+            }
             Data[Size] = data;
             // The new item is sifted up from position Size towards the root at 1.
             percolate_up(1, Size);

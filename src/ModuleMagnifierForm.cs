@@ -1,4 +1,3 @@
-using Library;
 using System.Drawing;
 using System.Windows.Forms;
 
