@@ -86,5 +86,82 @@ namespace AlgSimulation.Tests
                 Assert.False(FormDriver.PumpUntil(() => sender.BackColor != Color.Cyan, 1500));
             }
         }
+
+        [Fact]
+        public void WriteLogAppendsOneLine()
+        {
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Log.txt");
+            int before = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+            LogRecordHelper.WriteLog("获取顶点个数出错：测试");
+            string[] lines = File.ReadAllLines(log);
+            Assert.Equal(before + 1, lines.Length);
+            Assert.EndsWith("->获取顶点个数出错：测试", lines[lines.Length - 1]);
+        }
+
+        private static void Mouse(Control control, string method, int y)
+        {
+            typeof(Control).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, y, 0) });
+        }
+
+        [Fact]
+        public void DraggingTheBarMovesHeightBetweenIntroAndCode()
+        {
+            using (RecAndDivConBinSearch form = new RecAndDivConBinSearch())
+            {
+                form.Show();
+                RichTextBox intro = FormDriver.Get<RichTextBox>(form, "richTextBoxAlgIntro");
+                ListBox code = FormDriver.Get<ListBox>(form, "listBoxCode");
+                Panel bar = FormDriver.Get<Panel>(form, "panelScroll");
+                int introHeight = intro.Height, codeTop = code.Top, codeHeight = code.Height, barTop = bar.Top;
+
+                Mouse(bar, "OnMouseDown", 5);
+                Mouse(bar, "OnMouseMove", 35);
+                Mouse(bar, "OnMouseUp", 35);
+                Assert.Equal(introHeight + 30, intro.Height);
+                Assert.Equal(barTop + 30, bar.Top);
+                Assert.Equal(codeTop + 30, code.Top);
+                Assert.True(code.Height < codeHeight);
+
+                Mouse(bar, "OnMouseDown", 5);
+                Mouse(bar, "OnMouseMove", -15);
+                Mouse(bar, "OnMouseUp", -15);
+                Assert.Equal(introHeight + 10, intro.Height);
+                Assert.Equal(codeTop + 10, code.Top);
+            }
+        }
+
+        [Fact]
+        public void CodeLineDrawsKeyWordsBlueAndCommentGreen()
+        {
+            using (ListBox list = new ListBox())
+            using (Bitmap bitmap = new Bitmap(400, 20))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                list.Items.Add("int m = 0;   // 注释 comment");
+                g.Clear(Color.White);
+                Rectangle bounds = new Rectangle(0, 0, 400, 20);
+                CodeShowHelper.drawingSingleLineCode(list, new DrawItemEventArgs(g, new Font("Verdana", 9), bounds, 0, DrawItemState.None), 0, MainForm.KeyWordList);
+                Func<int, int, Func<Color, bool>, int> count = (from, to, match) =>
+                {
+                    int n = 0;
+                    for (int x = from; x < to; x++)
+                        for (int y = 0; y < 20; y++)
+                            if (match(bitmap.GetPixel(x, y))) n++;
+                    return n;
+                };
+                Func<Color, bool> blue = c => c.B > 150 && c.R < 100 && c.G < 100;
+                Func<Color, bool> green = c => c.G > 80 && c.R < 60 && c.B < 60;
+                Func<Color, bool> black = c => c.R < 60 && c.G < 60 && c.B < 60;
+                Func<Color, bool> highlight = c => c.ToArgb() == Color.FromArgb(255, 255, 128).ToArgb();
+                Assert.True(count(0, 20, blue) > 5);
+                Assert.Equal(0, count(0, 20, green));
+                Assert.True(count(25, 60, black) > 5);
+                Assert.Equal(0, count(25, 60, blue));
+                Assert.True(count(75, 250, green) > 10);
+                Assert.Equal(0, count(75, 250, blue));
+                Assert.True(count(0, 400, highlight) > 1000);
+            }
+        }
     }
 }

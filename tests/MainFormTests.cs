@@ -21,5 +21,52 @@ namespace AlgSimulation.Tests
             Assert.Contains("template", MainForm.KeyWordList);
             Assert.DoesNotContain(MainForm.KeyWordList, word => word.StartsWith("//"));
         }
+
+        [Fact]
+        public void EveryMenuItemOpensItsFormWithItsText()
+        {
+            using (MainForm main = new MainForm())
+            {
+                main.Show();
+                foreach (ToolStripMenuItem group in main.MainMenuStrip.Items)
+                {
+                    foreach (ToolStripMenuItem item in group.DropDownItems.Count == 0 ? new[] { group } : group.DropDownItems.Cast<ToolStripMenuItem>().ToArray())
+                    {
+                        item.PerformClick();
+                        Form opened = Application.OpenForms.Cast<Form>().Last();
+                        Assert.NotSame(main, opened);
+                        FormDriver.Pump(100);
+                        if (opened is SelectedAreaMagnifierForm)
+                        {
+                            Assert.NotNull(opened.Icon);
+                        }
+                        else
+                        {
+                            Assert.Equal(item.Text, opened.Text);
+                            Control intro = opened.Controls.Find("richTextBoxAlgIntro", true).Concat(opened.Controls.Find("richTextBox", true)).Single();
+                            Assert.Contains("：", intro.Text);
+                        }
+                        opened.Close();
+                        Assert.True(FormDriver.PumpUntil(() => !Application.OpenForms.Cast<Form>().Contains(opened), 5000));
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void DynamicProgrammingIntroShowsEachDocOnItsTab()
+        {
+            using (AlgIntroDynamicProg form = new AlgIntroDynamicProg())
+            {
+                form.Show();
+                TabControl tabs = FormDriver.Get<TabControl>(form, "tabControl");
+                RichTextBox text = FormDriver.Get<RichTextBox>(form, "richTextBox");
+                for (int i = 3; i >= 0; i--)
+                {
+                    tabs.SelectedIndex = i;
+                    Assert.StartsWith(i == 0 ? "动态规划(Dynamic Programming)" : tabs.TabPages[i].Text, text.Text);
+                }
+            }
+        }
     }
 }
