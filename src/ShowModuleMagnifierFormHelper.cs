@@ -93,13 +93,16 @@ namespace AlgSimulation
                 {
                 }
             });
+            // One menu holds both items for good; a right-click only shows the one that fits.
+            rightClickContextMenuStrip = new ContextMenuStrip();
+            rightClickContextMenuStrip.Items.AddRange(new ToolStripItem[] { openToolStripMenuItem, closeToolStripMenuItem });
             controlMagnifierFormPairList = new List<ControlMagnifierFormPair>();
             foreach (Control control in controlArrary)
             {
                 controlMagnifierFormPairList.Add(new ControlMagnifierFormPair(control, null, false));
 
-                // MouseDown happens before the context menu opens, so the menu attached here is
-                // the one shown for this right-click.
+                // MouseDown happens before the context menu opens, so the item chosen here is the
+                // one shown for this right-click.
                 control.MouseDown += new MouseEventHandler(delegate(Object sender, MouseEventArgs args)
                 {
                     try
@@ -109,20 +112,12 @@ namespace AlgSimulation
                         rightClickControl = sender as Control;
                         if (args.Button == MouseButtons.Right)
                         {
-                            // Which single item the menu holds depends on the flag, so a control
+                            // Which single item the menu shows depends on the flag, so a control
                             // never offers open and close at the same time.
-                            if (controlMagnifierFormPairList.Find(x => x.control == sender).isShowMagnifierForm == false)
-                            {
-                                rightClickContextMenuStrip = new ContextMenuStrip();
-                                rightClickContextMenuStrip.Items.Add(openToolStripMenuItem);
-                                (sender as Control).ContextMenuStrip = rightClickContextMenuStrip;
-                            }
-                            else
-                            {
-                                rightClickContextMenuStrip = new ContextMenuStrip();
-                                rightClickContextMenuStrip.Items.Add(closeToolStripMenuItem);
-                                (sender as Control).ContextMenuStrip = rightClickContextMenuStrip;
-                            }
+                            bool isShowMagnifierForm = controlMagnifierFormPairList.Find(x => x.control == sender).isShowMagnifierForm;
+                            openToolStripMenuItem.Available = !isShowMagnifierForm;
+                            closeToolStripMenuItem.Available = isShowMagnifierForm;
+                            (sender as Control).ContextMenuStrip = rightClickContextMenuStrip;
                         }
                     }
                     catch (Exception e)

@@ -81,5 +81,11 @@ namespace AlgSimulation.Tests
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
+
+        public static void Mouse(Control control, string method, MouseButtons button, int y)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(button, 1, 5, y, 0) });
+        }
     }
 }

@@ -98,12 +98,6 @@ namespace AlgSimulation.Tests
             Assert.EndsWith("->获取顶点个数出错：测试", lines[lines.Length - 1]);
         }
 
-        private static void Mouse(Control control, string method, int y)
-        {
-            typeof(Control).GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, y, 0) });
-        }
-
         [Fact]
         public void DraggingTheBarMovesHeightBetweenIntroAndCode()
         {
@@ -115,17 +109,17 @@ namespace AlgSimulation.Tests
                 Panel bar = FormDriver.Get<Panel>(form, "panelScroll");
                 int introHeight = intro.Height, codeTop = code.Top, codeHeight = code.Height, barTop = bar.Top;
 
-                Mouse(bar, "OnMouseDown", 5);
-                Mouse(bar, "OnMouseMove", 35);
-                Mouse(bar, "OnMouseUp", 35);
+                FormDriver.Mouse(bar, "OnMouseDown", MouseButtons.Left, 5);
+                FormDriver.Mouse(bar, "OnMouseMove", MouseButtons.Left, 35);
+                FormDriver.Mouse(bar, "OnMouseUp", MouseButtons.Left, 35);
                 Assert.Equal(introHeight + 30, intro.Height);
                 Assert.Equal(barTop + 30, bar.Top);
                 Assert.Equal(codeTop + 30, code.Top);
                 Assert.True(code.Height < codeHeight);
 
-                Mouse(bar, "OnMouseDown", 5);
-                Mouse(bar, "OnMouseMove", -15);
-                Mouse(bar, "OnMouseUp", -15);
+                FormDriver.Mouse(bar, "OnMouseDown", MouseButtons.Left, 5);
+                FormDriver.Mouse(bar, "OnMouseMove", MouseButtons.Left, -15);
+                FormDriver.Mouse(bar, "OnMouseUp", MouseButtons.Left, -15);
                 Assert.Equal(introHeight + 10, intro.Height);
                 Assert.Equal(codeTop + 10, code.Top);
             }
