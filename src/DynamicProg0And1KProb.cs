@@ -89,6 +89,8 @@ namespace AlgSimulation
 
             // Index 0 only creates the label column. Items fill columns 1..ItemNum, so grid column
             // i matches array index i.
+            this.dataGridViewItem.CancelEdit();
+            this.dataGridViewItem.Columns.Clear();//从空表格开始
             for (int i = 0; i <= ItemNum; i ++)
             {
                 if (i != 0)
@@ -395,11 +397,10 @@ namespace AlgSimulation
                     HightLightShowSingleLineCode(32);
                     x[i] = 1;
                     HightLightShowSingleLineCode(33);
-                    // Packing item i uses up w[i], so later rows are read at the smaller capacity.
-                    // The message below is built after this change.
-                    c = c - w[i];
                     SetShowProcMsg(string.Format("m[{0},{1}] = {2},m[{3},{4}] = {5},二者不相等物品{6}装入,x[{7}] = 1",
                         i, c, m[i, c], i + 1, c, m[i + 1, c], i, i));
+                    // Packing item i uses up w[i], so later rows are read at the smaller capacity.
+                    c = c - w[i];
                 }
             }
             HightLightShowSingleLineCode(36);
@@ -522,6 +523,7 @@ namespace AlgSimulation
             this.isGetItemData = false;
             this.isRunning = false; // 正在运行
             this.isStepOver = false; // 是否跨越
+            this.dataGridViewItem.CancelEdit();//Mono的表格在单元格编辑时不能清除列
             this.dataGridViewItem.Columns.Clear();
             this.dataGridViewItem.Rows.Clear();
 

@@ -54,9 +54,10 @@ namespace AlgSimulation
                 MessageBox.Show("亲!已经生成多边形!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            int vertexNum;
             try
             {
-                VertexNum = int.Parse(this.textBoxVertexNum.Text);
+                vertexNum = int.Parse(this.textBoxVertexNum.Text);
             }
             catch (Exception ex)
             {
@@ -64,17 +65,19 @@ namespace AlgSimulation
                 MessageBox.Show("亲!请填写正确的个数!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            // The form accepts 3 to 8 vertices, matching the "(3-8)" hint label.
-            if(VertexNum<3)
+            // The form accepts 3 to 8 vertices, matching the "(3-8)" hint label. VertexNum is set
+            // only once the count is accepted, because panel_Paint draws that many vertices.
+            if(vertexNum<3)
             {
                 MessageBox.Show("亲!个数太少!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            else if(VertexNum>8)
+            else if(vertexNum>8)
             {
                 MessageBox.Show("亲!个数太多!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            VertexNum = vertexNum;
             Point panelLocation = new Point(labelPanelLocatinHelper.Location.X + 170, labelPanelLocatinHelper.Location.Y + 50);
             VertexPointList = GetPolygon(panelLocation, VertexNum);
             isGetVertex = true;
@@ -175,9 +178,8 @@ namespace AlgSimulation
                 isTriangulationProc = true;
 
                 SetShowProcMsg("开始剖分三角形");
-                // TraceBack starts at (0, VertexNum - 1) while the table was filled from index 1,
-                // so row 0 of s is still all zeros when read here.
-                TraceBack(0, VertexNum - 1, s);
+                // The table was filled from index 1, so the whole polygon is t[1][VertexNum - 1].
+                TraceBack(1, VertexNum - 1, s);
                 SetShowProcMsg("三角形剖分结束!");
             }));
             thread.Start();
@@ -273,8 +275,9 @@ namespace AlgSimulation
             return weight;
         }
         /// <summary>
-        /// Records the triangle (i, s[i][j], j), then recurses on the two sides of the split; it
-        /// stops when the range has a single index.
+        /// The range i..j stands for the polygon v(i-1)..v(j): records the triangle (i-1, s[i][j],
+        /// j), then recurses on the two sides of the split; it stops when the range has a single
+        /// index.
         /// </summary>
         private void TraceBack(int i, int j, int[,] s)
         {
@@ -282,8 +285,8 @@ namespace AlgSimulation
             {
                 return;
             }
-            SetShowProcMsg(string.Format("与顶点{0}和顶点{1}之间构成三角形的是顶点{2}", i, j, s[i, j]));
-            TriangulationProcList.Add(new ThreePoint(i, s[i, j], j));
+            SetShowProcMsg(string.Format("与顶点{0}和顶点{1}之间构成三角形的是顶点{2}", i - 1, j, s[i, j]));
+            TriangulationProcList.Add(new ThreePoint(i - 1, s[i, j], j));
             // The worker thread may not touch controls directly, so the repaint is marshalled to
             // the UI thread with Invoke, which also waits for it before pausing.
             this.Invoke(new Action(() =>

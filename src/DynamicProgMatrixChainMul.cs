@@ -70,6 +70,7 @@ namespace AlgSimulation
             // The input grid uses three columns per matrix: rows, "×", columns. With 3 matrices
             // there are 9 columns. Only the "×" columns are read-only, so the learner can edit
             // sizes.
+            dataGridViewMatrtix.Columns.Clear();//从空表格开始
             for (int i = 0; i < MatrixNum * 3; i++)
             {
                 if (i % 3 == 1)

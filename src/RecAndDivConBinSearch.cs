@@ -70,12 +70,14 @@ namespace AlgSimulation
                 // 根据 Sum 随机生成一行数据
                 Random random = new Random();
                 // Random.Next's upper bound is exclusive, so the values are 10 to 99.
+                dataList.Clear();//从空数据开始
                 for( int i = 0; i < elementSum; ++i)
                 {
                     dataList.Add(random.Next(10, 100));
                 }
 
                 // 添加 Column
+                this.dataGridView.Columns.Clear();
                 for (int i = 0; i <= elementSum; ++i)
                 {
                     if (i != 0)

@@ -92,9 +92,9 @@ namespace AlgSimulation
             try
             {
                 // A non-numeric entry throws here and shows the default message. Only counts from
-                // 3 to 12 pass the checks below.
+                // 2 to 12 pass the checks below.
                 dataCount = Int32.Parse(this.textBoxSum.Text);
-                if (dataCount <= 2)
+                if (dataCount < 2)
                 {
                     errMsg = "亲，个数太少了!";
                     throw new Exception("个数太少!");
@@ -118,6 +118,7 @@ namespace AlgSimulation
 
                 // Column 0 is the row label. Columns 1..dataCount hold the elements, so grid
                 // column i maps to dataArray[i-1].
+                dataGridView.Columns.Clear();//从空表格开始
                 for (int i = 0; i <= dataCount; i++)//添加列
                 {
                     if (i != 0)

@@ -425,6 +425,7 @@ namespace AlgSimulation
                     dataArray[i] = random.Next(10, 100);
 
                 // 设置表头和表格格式
+                dataGridView.Columns.Clear();//从空表格开始
                 for (int i = 0; i <= dataArray.Length; i++)
                 {
                     if (i != 0)

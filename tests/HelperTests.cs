@@ -13,7 +13,7 @@ namespace AlgSimulation.Tests
         public List<int> Values;
     }
 
-    public class HelperTests
+    public class HelperTests : FormTests
     {
         [Fact]
         public void KeyWordListSkipsCommentAndBlankLines()
@@ -101,28 +101,25 @@ namespace AlgSimulation.Tests
         [Fact]
         public void DraggingTheBarMovesHeightBetweenIntroAndCode()
         {
-            using (RecAndDivConBinSearch form = new RecAndDivConBinSearch())
-            {
-                form.Show();
-                RichTextBox intro = FormDriver.Get<RichTextBox>(form, "richTextBoxAlgIntro");
-                ListBox code = FormDriver.Get<ListBox>(form, "listBoxCode");
-                Panel bar = FormDriver.Get<Panel>(form, "panelScroll");
-                int introHeight = intro.Height, codeTop = code.Top, codeHeight = code.Height, barTop = bar.Top;
+            RecAndDivConBinSearch form = FormDriver.Open<RecAndDivConBinSearch>();
+            RichTextBox intro = FormDriver.Get<RichTextBox>(form, "richTextBoxAlgIntro");
+            ListBox code = FormDriver.Get<ListBox>(form, "listBoxCode");
+            Panel bar = FormDriver.Get<Panel>(form, "panelScroll");
+            int introHeight = intro.Height, codeTop = code.Top, codeHeight = code.Height, barTop = bar.Top;
 
-                FormDriver.Mouse(bar, "OnMouseDown", MouseButtons.Left, 5);
-                FormDriver.Mouse(bar, "OnMouseMove", MouseButtons.Left, 35);
-                FormDriver.Mouse(bar, "OnMouseUp", MouseButtons.Left, 35);
-                Assert.Equal(introHeight + 30, intro.Height);
-                Assert.Equal(barTop + 30, bar.Top);
-                Assert.Equal(codeTop + 30, code.Top);
-                Assert.True(code.Height < codeHeight);
+            FormDriver.Mouse(bar, "OnMouseDown", MouseButtons.Left, 5);
+            FormDriver.Mouse(bar, "OnMouseMove", MouseButtons.Left, 35);
+            FormDriver.Mouse(bar, "OnMouseUp", MouseButtons.Left, 35);
+            Assert.Equal(introHeight + 30, intro.Height);
+            Assert.Equal(barTop + 30, bar.Top);
+            Assert.Equal(codeTop + 30, code.Top);
+            Assert.True(code.Height < codeHeight);
 
-                FormDriver.Mouse(bar, "OnMouseDown", MouseButtons.Left, 5);
-                FormDriver.Mouse(bar, "OnMouseMove", MouseButtons.Left, -15);
-                FormDriver.Mouse(bar, "OnMouseUp", MouseButtons.Left, -15);
-                Assert.Equal(introHeight + 10, intro.Height);
-                Assert.Equal(codeTop + 10, code.Top);
-            }
+            FormDriver.Mouse(bar, "OnMouseDown", MouseButtons.Left, 5);
+            FormDriver.Mouse(bar, "OnMouseMove", MouseButtons.Left, -15);
+            FormDriver.Mouse(bar, "OnMouseUp", MouseButtons.Left, -15);
+            Assert.Equal(introHeight + 10, intro.Height);
+            Assert.Equal(codeTop + 10, code.Top);
         }
 
         [Fact]

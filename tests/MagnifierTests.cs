@@ -6,7 +6,7 @@ using Xunit;
 
 namespace AlgSimulation.Tests
 {
-    public class MagnifierTests
+    public class MagnifierTests : FormTests
     {
         /// <summary>
         /// Right-clicks the control, opens its context menu as the control does, and returns the

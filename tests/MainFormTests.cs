@@ -4,7 +4,7 @@ using Xunit;
 
 namespace AlgSimulation.Tests
 {
-    public class MainFormTests
+    public class MainFormTests : FormTests
     {
         [Fact]
         public void MenuHoldsEveryModuleAndKeyWordsAreLoaded()
