@@ -239,7 +239,7 @@ namespace AlgSimulation
             "    r - = w[i]; //检查子树 ",
             "    if (cw + w[i] <= c) //尝试x[i] = 1 ",
             "    {",
-            "\tx[i] = 0;",
+            "\tx[i] = 1;",
             "        cw += w[i]; ",
             "        BackTrack( i + 1 ) ; ",
             "        cw -= w[i];",

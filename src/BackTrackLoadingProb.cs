@@ -99,6 +99,8 @@ namespace AlgSimulation
             }
 
             w = new int[ContainerNum + 1];
+            dataGridViewContainer.CancelEdit();
+            dataGridViewContainer.Columns.Clear();//从空表格开始
 
             //随机生成每一个集装箱的重量
 
@@ -512,6 +514,7 @@ namespace AlgSimulation
             listBoxProc.Items.Clear();
             panel.Refresh();
 
+            dataGridViewContainer.CancelEdit();//Mono的表格在单元格编辑时不能清除列
             dataGridViewContainer.Rows.Clear();
             dataGridViewContainer.Columns.Clear();
 

@@ -113,6 +113,8 @@ namespace AlgSimulation
             Random rand = new Random();
             int columnIndex = -1;
             // Column 0 holds the row label, columns 1..ContainerNum hold the weights.
+            dataGridViewContainer.CancelEdit();
+            dataGridViewContainer.Columns.Clear();//从空表格开始
             for (int i = 0; i <= ContainerNum; i++)
             {
 
@@ -588,6 +590,7 @@ namespace AlgSimulation
             this.listBoxProc.Items.Clear();
             Tree = null;
             panel.Refresh();
+            this.dataGridViewContainer.CancelEdit();//Mono的表格在单元格编辑时不能清除列
             this.dataGridViewContainer.Rows.Clear();
             this.dataGridViewContainer.Columns.Clear();
             this.textBoxContainerNum.Text = "";

@@ -70,6 +70,7 @@ namespace AlgSimulation
             // The input grid uses three columns per matrix: rows, "×", columns. With 3 matrices
             // there are 9 columns. Only the "×" columns are read-only, so the learner can edit
             // sizes.
+            dataGridViewMatrtix.CancelEdit();
             dataGridViewMatrtix.Columns.Clear();//从空表格开始
             for (int i = 0; i < MatrixNum * 3; i++)
             {
@@ -478,6 +479,7 @@ namespace AlgSimulation
             isGetMatrix = false;
             isRunning = false;
             isStepOver = false;
+            dataGridViewMatrtix.CancelEdit();//Mono的表格在单元格编辑时不能清除列
             dataGridViewMatrtix.Columns.Clear();
             dataGridViewMatrtix.Rows.Clear();
             dataGridViewM.Columns.Clear();

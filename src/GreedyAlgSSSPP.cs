@@ -45,9 +45,10 @@ namespace AlgSimulation
                 MessageBox.Show("亲!重新开始请先停止运行程序!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            int vertexNum;
             try
             {
-                VertexNum = int.Parse(textBoxNum.Text);
+                vertexNum = int.Parse(textBoxNum.Text);
             }
             catch (Exception ex)
             {
@@ -55,22 +56,24 @@ namespace AlgSimulation
                 LogRecordHelper.WriteLog("获取顶点个数出错:" + ex.Message);
                 return;
             }
-            if (VertexNum<0)
+            if (vertexNum<0)
             {
                 MessageBox.Show("亲!顶点个数不能为0!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // Accepted vertex counts are 3 through 8, matching the "(3-8)" label.
-            if (VertexNum < 3)
+            // Accepted vertex counts are 3 through 8, matching the "(3-8)" label. VertexNum is set
+            // only once the count is accepted, because panel_Paint draws a graph of that size.
+            if (vertexNum < 3)
             {
                 MessageBox.Show("亲!顶点个数太少!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (VertexNum > 8)
+            if (vertexNum > 8)
             {
                 MessageBox.Show("亲!顶点个数太多!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            VertexNum = vertexNum;
 
             // The hidden label marks the centre of the drawing panel, so moving it in the designer
             // moves the whole graph.
@@ -599,8 +602,7 @@ namespace AlgSimulation
             textBoxSourceVertex.Text = "";
             rowStepIndex = 1;
             dataGridView.Refresh();
-            // The log counter restarts at 1 here, while the first run starts at 0.
-            ProcCount = 1;
+            ProcCount = 0;
             isStepOver = false;
             listBoxProc.Items.Clear();
             SelectedCodeIndex = 0;

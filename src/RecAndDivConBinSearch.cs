@@ -77,6 +77,7 @@ namespace AlgSimulation
                 }
 
                 // 添加 Column
+                this.dataGridView.CancelEdit();
                 this.dataGridView.Columns.Clear();
                 for (int i = 0; i <= elementSum; ++i)
                 {
@@ -462,6 +463,7 @@ namespace AlgSimulation
 
             isStepOver = false;
 
+            dataGridView.CancelEdit();//Mono的表格在单元格编辑时不能清除列
             dataGridView.Columns.Clear();
             dataGridView.Rows.Clear();
             this.SelectedCodeIndex = 0;

@@ -118,6 +118,7 @@ namespace AlgSimulation
 
                 // Column 0 is the row label. Columns 1..dataCount hold the elements, so grid
                 // column i maps to dataArray[i-1].
+                dataGridView.CancelEdit();
                 dataGridView.Columns.Clear();//从空表格开始
                 for (int i = 0; i <= dataCount; i++)//添加列
                 {
@@ -796,6 +797,7 @@ namespace AlgSimulation
             this.panel.Refresh();
             this.textBoxSum.Text = "";
             // Removing the columns makes the next Start report that data must be generated first.
+            this.dataGridView.CancelEdit();//Mono的表格在单元格编辑时不能清除列
             this.dataGridView.Columns.Clear();
             this.dataGridView.Rows.Clear();
             GC.Collect();

@@ -425,6 +425,7 @@ namespace AlgSimulation
                     dataArray[i] = random.Next(10, 100);
 
                 // 设置表头和表格格式
+                dataGridView.CancelEdit();
                 dataGridView.Columns.Clear();//从空表格开始
                 for (int i = 0; i <= dataArray.Length; i++)
                 {
@@ -951,6 +952,7 @@ namespace AlgSimulation
             this.textBoxSum.Enabled = true;
             this.listBoxProc.Items.Clear();
             // Removing the columns also removes the row, so the Start check sees no data.
+            this.dataGridView.CancelEdit();//Mono的表格在单元格编辑时不能清除列
             this.dataGridView.Columns.Clear();
             this.ProcCount = 0;
             panel.Refresh();

@@ -62,6 +62,9 @@ namespace AlgSimulation.Tests
             Fill(form, "dataGridView", 0, 1, "99");
             Type(form, "textBoxNum", "");
             Assert.Equal(new[] { "亲，请正确填写要查找的元素!" }, Click(form, "buttonStart"));
+            EditCell(form, "dataGridView", 2, 0, "");
+            Assert.Empty(Click(form, "buttonStop"));
+            Assert.Equal(0, Get<DataGridView>(form, "dataGridView").Columns.Count);
         }
 
         [Fact]

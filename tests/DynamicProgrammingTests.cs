@@ -131,14 +131,10 @@ namespace AlgSimulation.Tests
         public void KnapsackStopsWhileAWeightIsBeingEdited()
         {
             DynamicProg0And1KProb form = Knapsack("5", new[] { "2", "1" }, new[] { "3", "2" });
-            DataGridView items = Get<DataGridView>(form, "dataGridViewItem");
-            items.Focus();
-            items.CurrentCell = items[1, 0];
-            items.BeginEdit(true);
-            items.EditingControl.Text = "";
+            EditCell(form, "dataGridViewItem", 1, 0, "");
             Click(form, "buttonStart");
             Assert.Empty(Click(form, "buttonStop"));
-            Assert.Equal(0, items.Columns.Count);
+            Assert.Equal(0, Get<DataGridView>(form, "dataGridViewItem").Columns.Count);
         }
 
         [Fact]

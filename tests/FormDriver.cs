@@ -125,6 +125,18 @@ namespace AlgSimulation.Tests
             }
         }
 
+        /// <summary>
+        /// Leaves the cell in edit mode with the given text, as a learner typing into it does.
+        /// </summary>
+        public static void EditCell(Form form, string gridName, int column, int row, string text)
+        {
+            DataGridView grid = Get<DataGridView>(form, gridName);
+            grid.Focus();
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
         public static string Cell(Form form, string gridName, int column, int row)
         {
             return Convert.ToString(Get<DataGridView>(form, gridName)[column, row].Value);
