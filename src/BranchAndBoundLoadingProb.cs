@@ -178,7 +178,6 @@ namespace AlgSimulation
             isGetContainerData = false;
             try
             {
-                dataGridViewContainer.EndEdit();//Mono的表格不会在单击按钮时提交正在编辑的单元格
                 if (dataGridViewContainer.Columns.Count == 0)
                 {
                     MessageBox.Show("亲，请先获取集装箱数据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);

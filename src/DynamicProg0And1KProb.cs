@@ -151,7 +151,6 @@ namespace AlgSimulation
           
             try
             {
-                dataGridViewItem.EndEdit();//Mono的表格不会在单击按钮时提交正在编辑的单元格
                 if (dataGridViewItem.Columns.Count == 0)
                 {
                     MessageBox.Show("亲，请先获取物品数据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

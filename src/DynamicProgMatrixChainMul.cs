@@ -130,7 +130,6 @@ namespace AlgSimulation
             isGetMatrix = false;
             try
             {
-                dataGridViewMatrtix.EndEdit();//Mono的表格不会在单击按钮时提交正在编辑的单元格
                 if (dataGridViewMatrtix.Columns.Count == 0)
                 {
                     MessageBox.Show("亲，请先获取矩阵维数!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -187,7 +187,6 @@ namespace AlgSimulation
             {
                 // No columns means that data was never generated or that Stop has cleared the
                 // grid.
-                dataGridView.EndEdit();//Mono的表格不会在单击按钮时提交正在编辑的单元格
                 if (dataGridView.Columns.Count == 0)
                 {
                     MessageBox.Show("亲，请先获取数据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

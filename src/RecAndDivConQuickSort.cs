@@ -485,7 +485,6 @@ namespace AlgSimulation
             try
             {
                 // No columns means no data has been generated, and dataArray would still be null.
-                dataGridView.EndEdit();//Mono的表格不会在单击按钮时提交正在编辑的单元格
                 if (dataGridView.Columns.Count == 0)
                 {
                     MessageBox.Show("亲，请先获取数据!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

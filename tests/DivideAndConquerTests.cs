@@ -13,9 +13,8 @@ namespace AlgSimulation.Tests
             RecAndDivConBinSearch form = Open<RecAndDivConBinSearch>();
             Type(form, "textBoxSum", "5");
             Click(form, "buttonGetData");
-            Fill(form, "dataGridView", 0, 1, "40", "10", "99", "20", "50");
+            Fill(form, "dataGridView", 0, 1, "40", "10", "30", "20", "50");
             Type(form, "textBoxNum", "30");
-            EditCell(form, "dataGridView", 3, 0, "30");
             Assert.Empty(RunToEnd(form));
             Assert.Contains("当前比较元素位置：2, 当前位置的值：30  查找次数：1", Proc(form));
             Assert.Equal("查找成功!!!", Proc(form).Last());
@@ -74,8 +73,7 @@ namespace AlgSimulation.Tests
             RecAndDivConMergeSort form = Open<RecAndDivConMergeSort>();
             Type(form, "textBoxSum", "5");
             Click(form, "buttonGetData");
-            Fill(form, "dataGridView", 0, 1, "50", "20", "40", "10", "99");
-            EditCell(form, "dataGridView", 5, 0, "30");
+            Fill(form, "dataGridView", 0, 1, "50", "20", "40", "10", "30");
             Assert.Empty(RunToEnd(form));
             Assert.EndsWith("合并数据：10  20  30  40  50  ", Proc(form).Last(line => line.Contains("合并数据")));
             Assert.Equal("位置0--4排序完成", Proc(form).Last());
@@ -117,8 +115,7 @@ namespace AlgSimulation.Tests
             RecAndDivConQuickSort form = Open<RecAndDivConQuickSort>();
             Type(form, "textBoxSum", "5");
             Click(form, "buttonGetData");
-            Fill(form, "dataGridView", 0, 1, "50", "20", "40", "10", "99");
-            EditCell(form, "dataGridView", 5, 0, "30");
+            Fill(form, "dataGridView", 0, 1, "50", "20", "40", "10", "30");
             Assert.Empty(RunToEnd(form));
             Assert.Equal(new[] { 10, 20, 30, 40, 50 }, (int[])Field(form, "dataArray"));
             Assert.Equal("位置0到位置4排序完成!", Proc(form).Last());

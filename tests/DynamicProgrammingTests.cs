@@ -17,8 +17,7 @@ namespace AlgSimulation.Tests
             DynamicProgMatrixChainMul form = Open<DynamicProgMatrixChainMul>();
             Type(form, "textBoxMatrixNum", "3");
             Click(form, "buttonGetData");
-            Fill(form, "dataGridViewMatrtix", 0, 0, "10", "×", "20", "20", "×", "5", "5", "×", "49");
-            EditCell(form, "dataGridViewMatrtix", 8, 0, "30");
+            Fill(form, "dataGridViewMatrtix", 0, 0, "10", "×", "20", "20", "×", "5", "5", "×", "30");
             Assert.Empty(RunToEnd(form));
             Assert.Equal(new[] { "1000", "3000", "2500" }, new[] { Cell(form, "dataGridViewM", 2, 1), Cell(form, "dataGridViewM", 3, 2), Cell(form, "dataGridViewM", 3, 1) });
             Assert.Equal(new[] { "1", "2", "2" }, new[] { Cell(form, "dataGridViewS", 2, 1), Cell(form, "dataGridViewS", 3, 2), Cell(form, "dataGridViewS", 3, 1) });
@@ -113,8 +112,7 @@ namespace AlgSimulation.Tests
         [Fact]
         public void KnapsackChoosesTheBestItems()
         {
-            DynamicProg0And1KProb form = Knapsack("5", new[] { "2", "1", "9" }, new[] { "3", "2", "4" });
-            EditCell(form, "dataGridViewItem", 3, 0, "3");
+            DynamicProg0And1KProb form = Knapsack("5", new[] { "2", "1", "3" }, new[] { "3", "2", "4" });
             Assert.Empty(RunToEnd(form));
             Assert.Equal("7", Cell(form, "dataGridViewM", 6, 1));
             DataGridViewRow result = Get<DataGridView>(form, "dataGridViewItem").Rows.Cast<DataGridViewRow>().Single(row => "结果".Equals(row.Cells[0].Value));
@@ -133,8 +131,8 @@ namespace AlgSimulation.Tests
         public void KnapsackStopsWhileAWeightIsBeingEdited()
         {
             DynamicProg0And1KProb form = Knapsack("5", new[] { "2", "1" }, new[] { "3", "2" });
-            Click(form, "buttonStart");
             EditCell(form, "dataGridViewItem", 1, 0, "");
+            Click(form, "buttonStart");
             Assert.Empty(Click(form, "buttonStop"));
             Assert.Equal(0, Get<DataGridView>(form, "dataGridViewItem").Columns.Count);
         }

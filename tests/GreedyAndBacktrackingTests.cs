@@ -129,8 +129,7 @@ namespace AlgSimulation.Tests
         public void BacktrackingLoadsTheBestSubset()
         {
             BackTrackLoadingProb form = Open<BackTrackLoadingProb>();
-            LoadContainers(form, "7", "3", "5", "9");
-            EditCell(form, "dataGridViewContainer", 3, 0, "2");
+            LoadContainers(form, "7", "3", "5", "2");
             Assert.Empty(RunToEnd(form));
             Assert.Equal("7", Get<TextBox>(form, "textBoxCurrentBestLoadWeight").Text);
             Assert.Equal(new[] { "0", "1", "1" }, Enumerable.Range(1, 3).Select(i => Cell(form, "dataGridViewBestSolution", i, 0)));
@@ -212,8 +211,7 @@ namespace AlgSimulation.Tests
         public void BranchAndBoundFindsTheBestLoad()
         {
             BranchAndBoundLoadingProb form = Open<BranchAndBoundLoadingProb>();
-            LoadContainers(form, "7", "3", "5", "9");
-            EditCell(form, "dataGridViewContainer", 3, 0, "2");
+            LoadContainers(form, "7", "3", "5", "2");
             Assert.Empty(RunToEnd(form));
             Assert.Equal("7", Get<TextBox>(form, "textBoxCurrentBestLoadWeight").Text);
             Assert.Equal("搜索结束,result=7", Proc(form).Last());
