@@ -90,10 +90,12 @@ namespace AlgSimulation.Tests
             Assert.EndsWith("合并数据：10  30  ", Proc(form).Last(line => line.Contains("合并数据")));
         }
 
-        [Fact]
-        public void MergeSortChecksItsInput()
+        /// <summary>
+        /// The input checks that both sorting forms share, ending with a refused start on the bad
+        /// cell and a regenerated grid.
+        /// </summary>
+        private static void CheckSortInput(Form form, string badCell, string refusal)
         {
-            RecAndDivConMergeSort form = Open<RecAndDivConMergeSort>();
             Assert.Equal(new[] { "亲，请先获取数据!" }, Click(form, "buttonStart"));
             Type(form, "textBoxSum", "");
             Assert.Equal(new[] { "亲，请正确填写元素个数!" }, Click(form, "buttonGetData"));
@@ -103,10 +105,16 @@ namespace AlgSimulation.Tests
             Assert.Equal(new[] { "亲，个数太多了!" }, Click(form, "buttonGetData"));
             Type(form, "textBoxSum", "3");
             Click(form, "buttonGetData");
-            Fill(form, "dataGridView", 0, 2, "0");
-            Assert.Equal(new[] { "亲，数据过大或过小" }, Click(form, "buttonStart"));
+            Fill(form, "dataGridView", 0, 2, badCell);
+            Assert.Equal(new[] { refusal }, Click(form, "buttonStart"));
             Click(form, "buttonGetData");
             Assert.Equal(4, Get<DataGridView>(form, "dataGridView").Columns.Count);
+        }
+
+        [Fact]
+        public void MergeSortChecksItsInput()
+        {
+            CheckSortInput(Open<RecAndDivConMergeSort>(), "0", "亲，数据过大或过小");
         }
 
         [Fact]
@@ -124,20 +132,7 @@ namespace AlgSimulation.Tests
         [Fact]
         public void QuickSortChecksItsInput()
         {
-            RecAndDivConQuickSort form = Open<RecAndDivConQuickSort>();
-            Assert.Equal(new[] { "亲，请先获取数据!" }, Click(form, "buttonStart"));
-            Type(form, "textBoxSum", "");
-            Assert.Equal(new[] { "亲，请正确填写元素个数!" }, Click(form, "buttonGetData"));
-            Type(form, "textBoxSum", "1");
-            Assert.Equal(new[] { "亲，个数太少了!" }, Click(form, "buttonGetData"));
-            Type(form, "textBoxSum", "13");
-            Assert.Equal(new[] { "亲，个数太多了!" }, Click(form, "buttonGetData"));
-            Type(form, "textBoxSum", "3");
-            Click(form, "buttonGetData");
-            Fill(form, "dataGridView", 0, 1, "");
-            Assert.Equal(new[] { "亲，请输入正确的数据" }, Click(form, "buttonStart"));
-            Click(form, "buttonGetData");
-            Assert.Equal(4, Get<DataGridView>(form, "dataGridView").Columns.Count);
+            CheckSortInput(Open<RecAndDivConQuickSort>(), "", "亲，请输入正确的数据");
         }
 
         [Fact]
