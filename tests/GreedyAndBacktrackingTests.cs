@@ -16,7 +16,6 @@ namespace AlgSimulation.Tests
             Type(form, "textBoxCharNum", "5");
             Click(form, "buttonGetCodeTable");
             Assert.Empty(RunToEnd(form));
-            DataGridView table = Get<DataGridView>(form, "dataGridViewCodeTable");
             int[] rates = Enumerable.Range(1, 5).Select(i => int.Parse(Cell(form, "dataGridViewCodeTable", i, 0))).ToArray();
             string[] codes = Enumerable.Range(1, 5).Select(i => Cell(form, "dataGridViewCodeTable", i, 1)).ToArray();
             Assert.Equal("编码", Cell(form, "dataGridViewCodeTable", 0, 1));
