@@ -220,6 +220,8 @@ namespace AlgSimulation
         public AlterBackGroudColorForm(Point Location)
         {
             InitializeComponent();
+            this.StartPosition = FormStartPosition.Manual;
+            this.Location = Location;
         }
 
         /// <summary>
@@ -259,8 +261,8 @@ namespace AlgSimulation
                     {
                         Point ptTemp = new Point(pt0.X + 2 + i * adder, pt0.Y + 2 + j * adder);
                         Color c = GetColorFromij(i, j);
-                        g.DrawRectangle(new Pen(Color.Black), ptTemp.X, ptTemp.Y, adder, adder);
-                        g.FillRectangle(new SolidBrush(c), ptTemp.X, ptTemp.Y, adder, adder);
+                        g.DrawRectangle(Pens.Black, ptTemp.X, ptTemp.Y, adder, adder);
+                        using (SolidBrush brush = new SolidBrush(c)) g.FillRectangle(brush, ptTemp.X, ptTemp.Y, adder, adder);
                     }
                 }
                 g.Dispose();
@@ -268,16 +270,18 @@ namespace AlgSimulation
             }
             bitmap = DrawBitmap.Clone() as Bitmap;
             e.Graphics.DrawImage(bitmap, 0, 0);
+            bitmap.Dispose();
         }
 
         private void panelBGC_MouseMove(object sender, MouseEventArgs e)
         {
             Point pt = new Point(e.X, e.Y);
             Point pt0 = new Point(labelPanelBGCLocationHelper.Location.X + 2, labelPanelBGCLocationHelper.Location.Y + 2);
-            // Integer division truncates toward zero. X = 100 with pt0.X = 2 gives 98 / 15 = 6, so
-            // column 6. Positions left of the grid also give 0, and cells beyond it give black.
-            int i = (pt.X - pt0.X) / adder;
-            int j = (pt.Y - pt0.Y) / adder;
+            // Swatches start 2 pixels past pt0, as drawn. Integer division truncates toward zero.
+            // X = 100 with pt0.X = 2 gives 96 / 15 = 6, so column 6. Positions left of the grid
+            // also give 0, and cells beyond it give black.
+            int i = (pt.X - pt0.X - 2) / adder;
+            int j = (pt.Y - pt0.Y - 2) / adder;
             Color c = GetColorFromij(i, j);
             pictureBoxDemo.BackColor = c;
             pictureBoxDemo.Refresh();
@@ -329,8 +333,8 @@ namespace AlgSimulation
         {
             Point pt = new Point(e.X, e.Y);
             Point pt0 = new Point(labelPanelBGCLocationHelper.Location.X + 2, labelPanelBGCLocationHelper.Location.Y + 2);
-            int i = (pt.X - pt0.X) / adder;
-            int j = (pt.Y - pt0.Y) / adder;
+            int i = (pt.X - pt0.X - 2) / adder;
+            int j = (pt.Y - pt0.Y - 2) / adder;
             UserClickColor = GetColorFromij(i, j);
             pictureBoxDemo.BackColor = UserClickColor;
             pictureBoxDemo.Refresh();
@@ -381,8 +385,8 @@ namespace AlgSimulation
         {
             Point pt = new Point(e.X, e.Y);
             Point pt0 = new Point(labelPanelBGCLocationHelper.Location.X + 2, labelPanelBGCLocationHelper.Location.Y + 2);
-            int i = (pt.X - pt0.X) / adder;
-            int j = (pt.Y - pt0.Y) / adder;
+            int i = (pt.X - pt0.X - 2) / adder;
+            int j = (pt.Y - pt0.Y - 2) / adder;
             UserClickColor = GetColorFromij(i, j);
             DoAlterBackGroudColorWork(UserClickColor);
             Close();

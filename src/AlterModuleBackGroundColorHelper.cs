@@ -70,6 +70,7 @@ namespace AlgSimulation
             AlterBackGroudColorForm form = new AlterBackGroudColorForm();
             form.getColor = new GetColor(GetBackGroudColor);
             form.ShowDialog();
+            form.Dispose();
             control.BackColor = getBGColor;
             //如果是表格，则设置表格背景颜色
             if (control is DataGridView)

@@ -497,7 +497,7 @@ namespace AlgSimulation
                     }
                     else
                     {
-                        return null;
+                        return getBranchAndBoundLoadingProbNodeInTreeAux(node.Right, nodeData);
                     }
                 }
             }
@@ -606,7 +606,7 @@ namespace AlgSimulation
 
                     else
                     {
-                        return null;
+                        return getBranchAndBound0And1KProbNodeInTreeAux(node.Right, nodeData);
                     }
                 }
             }
@@ -687,7 +687,7 @@ namespace AlgSimulation
 
                     else
                     {
-                        return null;
+                        return getBranchAndBound0And1KProbNodeByNameInTreeAux(node.Right, name);
                     }
                 }
             }
@@ -765,6 +765,7 @@ namespace AlgSimulation
         public void DrawingTree1_GreedyAlgHuffmanCode(ref Graphics g, Point point)
         { Bitmap bm = DrawingTreeAux1_GreedyAlgHuffmanCode(myRoot);
           g.DrawImage(bm, point);
+          bm.Dispose();
         }
   
         /// <summary>
@@ -810,6 +811,8 @@ namespace AlgSimulation
                 // Right child is centred in the right half, which starts after the middle gap.
                 Point p2 = new Point((bitWeight + middleHeight) + (bitWeight - bit_Right.Size.Width) / 2, node.CircleRadius + rootHeight);
                 g.DrawImage(bit_Right, p2);
+                bit_Left.Dispose();
+                bit_Right.Dispose();
 
                 //画根节点
                 double R = Math.Sqrt(2) * node.CircleRadius;
@@ -891,6 +894,7 @@ namespace AlgSimulation
                         new SolidBrush(Color.Green), p22.X - 15, p22.Y - 16);
 
                 }
+                g.Dispose();
                 return bm;
             }
             else return new Bitmap(1, 1);

@@ -116,6 +116,7 @@ namespace AlgSimulation
                 // pixels plus a 20-pixel offset, which fits inside the 403 x 400 panel.
                 if (QueenNum < 2)
                 {
+                    QueenNum = 0;//不画被拒绝的棋盘
                     MessageBox.Show("亲!个数太少!", "提示",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -123,6 +124,7 @@ namespace AlgSimulation
 
                 if (QueenNum > 8)
                 {
+                    QueenNum = 0;
                     MessageBox.Show("亲!个数太多!", "提示",
                        MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

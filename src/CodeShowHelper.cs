@@ -41,9 +41,7 @@ namespace AlgSimulation
                 bool isKeyWord = false;
                 int keyWordLength = 0;
 
-                // The strict "<" means a "//" in the last two characters is not treated as a
-                // comment and stays black.
-                if (index + 2<ItemToString.Length&&ItemToString.Substring(index, 2) == "//")
+                if (index + 2<=ItemToString.Length&&ItemToString.Substring(index, 2) == "//")
                 {
                     if (lastKeyWordLocation < index)
                     {
@@ -54,13 +52,13 @@ namespace AlgSimulation
                         // The extra 8 pixels keep the last glyph from being clipped; the next
                         // segment still starts only width further on.
                         ReF = new RectangleF(location, new SizeF(width+8, size.Height));
-                        e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLenth), e.Font, new SolidBrush(Color.Black), ReF);
+                        e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLenth), e.Font, Brushes.Black, ReF);
                         location = new PointF(location.X + width, location.Y);
                     }
                     // The comment gets all remaining row width because nothing is drawn after it.
                     width = e.Bounds.Size.Width - (location.X - e.Bounds.Location.X);
                     ReF = new RectangleF(new PointF(location.X, location.Y), new SizeF(width, size.Height));
-                    e.Graphics.DrawString(ItemToString.Substring(index), e.Font, new SolidBrush(Color.Green), ReF);
+                    e.Graphics.DrawString(ItemToString.Substring(index), e.Font, Brushes.Green, ReF);
                     return;
                 }
 
@@ -72,7 +70,7 @@ namespace AlgSimulation
                     if (index + keyWordLength <= ItemToString.Length && ItemToString.Substring(index, keyWordLength) == KeyWordList[i])
                     {
                         //确定出现的字符串是关键字
-                        if (index - 1 >= 0 && (Char.IsLetter(ItemToString[index - 1]) || ItemToString[index - 1] == '_'))
+                        if (index - 1 >= 0 && (Char.IsLetterOrDigit(ItemToString[index - 1]) || ItemToString[index - 1] == '_'))
                             continue;
                         else if (index + keyWordLength < ItemToString.Length && (Char.IsLetterOrDigit(ItemToString[index + keyWordLength]) || ItemToString[index + keyWordLength] == '_'))
                             continue;
@@ -91,7 +89,7 @@ namespace AlgSimulation
                         lastLenth = index - lastKeyWordLocation;
                         width = lastLenth * 6.1f;
                         ReF = new RectangleF(location, new SizeF(width+8, size.Height));
-                        e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLenth), e.Font, new SolidBrush(Color.Black), ReF);
+                        e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLenth), e.Font, Brushes.Black, ReF);
                         location = new PointF(location.X + width, location.Y);
                     }
                     // Pending black text has just been flushed, so lastKeyWordLocation now marks
@@ -101,7 +99,7 @@ namespace AlgSimulation
                     lastLenth = keyWordLength;
                     width = lastLenth * 6.1f;
                     ReF = new RectangleF(location, new SizeF(width+8, size.Height));
-                    e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLenth), e.Font, new SolidBrush(Color.Blue), ReF);
+                    e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLenth), e.Font, Brushes.Blue, ReF);
                     location = new PointF(location.X + width, location.Y);
                     // After this, lastKeyWordLocation points just past the keyword, where the next
                     // black run begins.
@@ -119,7 +117,7 @@ namespace AlgSimulation
             {
                 width = e.Bounds.Size.Width - (location.X - e.Bounds.Location.X);
                 ReF = new RectangleF(location, new SizeF(width, size.Height));
-                e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation), e.Font, new SolidBrush(Color.Black), ReF);
+                e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation), e.Font, Brushes.Black, ReF);
             }
         }
     }

@@ -293,7 +293,7 @@ namespace AlgSimulation
                 HightLightShowSingleLineCode(6);
                 m[n, j] = 0;
                 SetShowProcMsg("j = "+ j +",m[" +  n +"][" + j + "] = 0");
-                this.dataGridViewM[j+1, n].Value = 0;
+                this.Invoke(new Action<object>(value => this.dataGridViewM[j+1, n].Value = value), 0);
                 PauseAndNextStep();
             }
             // If w[n] > c this loop does nothing, and the whole row stays 0.
@@ -303,7 +303,7 @@ namespace AlgSimulation
                 HightLightShowSingleLineCode(8);
                 m[n, j] = v[n];
                 SetShowProcMsg("j = "+ j +",m[" +  n +"][" + j + "] = v[" + n +"] = " + m[n, j]);
-                this.dataGridViewM[j+1, n].Value = m[n, j];
+                this.Invoke(new Action<object>(value => this.dataGridViewM[j+1, n].Value = value), m[n, j]);
                 PauseAndNextStep();
             }
 
@@ -324,7 +324,7 @@ namespace AlgSimulation
                     HightLightShowSingleLineCode(14);
                     m[i, j] = m[i + 1, j];
                     SetShowProcMsg("m[" + i +"][" + j +"] = m[" + (i + 1) +"][" + j+"] = " + m[i, j]);
-                    this.dataGridViewM[j+1, i].Value = (m[i + 1, j]);
+                    this.Invoke(new Action<object>(value => this.dataGridViewM[j+1, i].Value = value), (m[i + 1, j]));
                     PauseAndNextStep();
                 }
                 for (int j = w[i]; j <= c; j++)
@@ -339,7 +339,7 @@ namespace AlgSimulation
                     SetShowProcMsg("m[" + (i + 1) + "][" + (j - w[i]) + "] + v[" + i + "] = " + m[i + 1, j - w[i]] + " + " + v[i] + " = " + (m[i + 1, j - w[i]] + v[i]));
                     SetShowProcMsg("m[" + i + "][" + j + "] = " + m[i, j]);
                    
-                    this.dataGridViewM[j+1, i].Value = (Math.Max(m[i + 1, j], m[i + 1, j - w[i]] + v[i]));
+                    this.Invoke(new Action<object>(value => this.dataGridViewM[j+1, i].Value = value), (Math.Max(m[i + 1, j], m[i + 1, j - w[i]] + v[i])));
                     PauseAndNextStep();
                 }
             }
@@ -350,7 +350,7 @@ namespace AlgSimulation
             // reads only m[1,c].
             m[1, c] = m[2, c];
             SetShowProcMsg("m[1][" + c + "] = m[2][" + c + "] = " + m[1, c]);
-            this.dataGridViewM[c+1, 1].Value = (m[2, c]);
+            this.Invoke(new Action<object>(value => this.dataGridViewM[c+1, 1].Value = value), (m[2, c]));
             PauseAndNextStep();
             // The guard keeps c - w[1] from going negative.
             if (c >= w[1])
@@ -361,7 +361,7 @@ namespace AlgSimulation
                 SetShowProcMsg("m[1][" + c + "] = " + m[1, c]);
                 SetShowProcMsg("m[2][" + (c - w[1]) + "] + v[1] = " + m[2, c - w[1]] + " + " + v[1] + " = " + (m[2, c - w[1]] + v[1]));
                 SetShowProcMsg("m[1][" + c + "] = " + m[1, c]);
-                this.dataGridViewM[c + 1, 1].Value =  (Math.Max(m[1, c], m[2, c - w[1]] + v[1]));
+                this.Invoke(new Action<object>(value => this.dataGridViewM[c + 1, 1].Value = value), (Math.Max(m[1, c], m[2, c - w[1]] + v[1])));
                 PauseAndNextStep();
             }
             HightLightShowSingleLineCode(0);

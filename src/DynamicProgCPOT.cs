@@ -195,7 +195,7 @@ namespace AlgSimulation
                 HightLightShowSingleLineCode(4);
                 t[i, i] = 0; //2个顶点的 多边形 
                 SetShowProcMsg("i = "+i+",t[" + i + "][" + i + "] = 0");
-                this.dataGridViewT[i, i].Value = 0;
+                this.Invoke(new Action<object>(value => this.dataGridViewT[i, i].Value = value), 0);
                 PauseAndNextStep();
             }
             // Rows are filled by increasing span r so every t[i][k] and t[k+1][j] read below
@@ -222,12 +222,12 @@ namespace AlgSimulation
                     // Grid cells are addressed [column, row], so [j, i] puts t[i][j] at row i,
                     // column j; column 0 and row 0 hold the header numbers written in
                     // buttonStart_Click.
-                    this.dataGridViewT[j, i].Value = t[i + 1, j] + weight(i - 1, i, j);
+                    this.Invoke(new Action<object>(value => this.dataGridViewT[j, i].Value = value), t[i + 1, j] + weight(i - 1, i, j));
                     PauseAndNextStep();
                     HightLightShowSingleLineCode(11);//s[i][j] = i;
                     SetShowProcMsg("s[" + i + "][" + j + "] = " + i);
                     s[i, j] = i;
-                    this.dataGridViewS[j, i].Value = i;
+                    this.Invoke(new Action<object>(value => this.dataGridViewS[j, i].Value = value), i);
                     PauseAndNextStep();
                     for (int k = i + 1; k < j; k++) //逐步移动顶点k的位置
                     {
@@ -247,12 +247,12 @@ namespace AlgSimulation
                             HightLightShowSingleLineCode(17);
                             SetShowProcMsg("u < t[" + i + "][" + j + "] = " + t[i, j] + ",  t[" + i + "][" + j + "] = u = " + u);
                             t[i, j] = u;
-                            this.dataGridViewT[j, i].Value = u;
+                            this.Invoke(new Action<object>(value => this.dataGridViewT[j, i].Value = value), u);
                             PauseAndNextStep();
                             HightLightShowSingleLineCode(18);
                             SetShowProcMsg("s[" + i + "][" + j + "] = " + k);
                             s[i, j] = k;
-                            this.dataGridViewS[j, i].Value = k;
+                            this.Invoke(new Action<object>(value => this.dataGridViewS[j, i].Value = value), k);
                             PauseAndNextStep();                           
                         }
                     }

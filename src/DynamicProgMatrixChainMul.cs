@@ -284,7 +284,7 @@ namespace AlgSimulation
                 HightLightShowSingleLineCode(4);
                 m[i, i] = 0;
                 SetShowProcMsg("i = " + i + ",m[" + i + "][" + i +  "] = 0");
-                dataGridViewM[i, i].Value = 0;
+                this.Invoke(new Action<object>(value => dataGridViewM[i, i].Value = value), 0);
                 PauseAndNextStep();
             }
 
@@ -310,13 +310,13 @@ namespace AlgSimulation
                     // Grid cells are indexed [column, row], so table entry m[i,j] lands at column
                     // j, row i. Row 0 and column 0 hold headers, which lets indices 1..n map one
                     // to one.
-                    dataGridViewM[j, i].Value = m[i + 1, j] + p[i - 1] * p[i] * p[j];
+                    this.Invoke(new Action<object>(value => dataGridViewM[j, i].Value = value), m[i + 1, j] + p[i - 1] * p[i] * p[j]);
                     PauseAndNextStep();
 
                     HightLightShowSingleLineCode(11);
                     SetShowProcMsg("s[" + i + "][" + j + "] = " + i);
                     s[i, j] = i;
-                    dataGridViewS[j, i].Value = i;
+                    this.Invoke(new Action<object>(value => dataGridViewS[j, i].Value = value), i);
                     PauseAndNextStep();
 
                     for (int k = i + 1; k < j; k++)		// 寻找m[i,j]
@@ -339,13 +339,13 @@ namespace AlgSimulation
                             HightLightShowSingleLineCode(17);
                             SetShowProcMsg("t < m[" + i + "][" + j + "] = "+  m[i, j] + ",  m[" + i + "][" + j + "] = t = " + t);
                             m[i, j] = t;
-                            dataGridViewM[j, i].Value = t;
+                            this.Invoke(new Action<object>(value => dataGridViewM[j, i].Value = value), t);
                             PauseAndNextStep();
 
                             HightLightShowSingleLineCode(18);
                             SetShowProcMsg("s[" + i + "][" + j + "] = " + k);
                             s[i, j] = k;							// 当前取最小时分割点位置
-                            dataGridViewS[j, i].Value = k;
+                            this.Invoke(new Action<object>(value => dataGridViewS[j, i].Value = value), k);
                             PauseAndNextStep();
                         }
                     }

@@ -68,7 +68,7 @@ namespace AlgSimulation
         }
         /// <summary>
         /// Copies the control's current on-screen pixels into a fresh bufferImage, holding
-        /// LockObject so OnPaint's border drawing does not overlap the copy.
+        /// LockObject so OnPaint's drawing does not overlap the copy.
         /// </summary>
         private void copySourceControlImageToBufferImage()
         {
@@ -80,6 +80,7 @@ namespace AlgSimulation
             {
                 lock (LockObject)
                 {
+                    bufferImage.Dispose();
                     bufferImage = new Bitmap(width, height);
                     using (Graphics controlScreenImage = magnifierControl.CreateGraphics())
                     {
@@ -120,10 +121,10 @@ namespace AlgSimulation
                 {
                     ControlPaint.DrawBorder(backgroundBack, new Rectangle(0, 0, width, height), Color.Black, ButtonBorderStyle.Solid);//绘制控件边框
                 }
+                Rectangle bound = this.ClientRectangle;
+                //绘制设备当前截屏图片到放大镜上
+                e.Graphics.DrawImage(bufferImage, bound);
             }
-            Rectangle bound = this.ClientRectangle;
-            //绘制设备当前截屏图片到放大镜上
-            e.Graphics.DrawImage(bufferImage, bound);
         }
         /// <summary>
         /// 当关闭放大镜窗口时，将放大镜图标置为未点击状态

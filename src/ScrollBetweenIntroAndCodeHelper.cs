@@ -65,11 +65,10 @@ namespace AlgSimulation
                 int s = 0;
                 if (CurrentMouseLocation.Y > LastMouseLocation.Y)
                 {
-                    // The limit is checked before moving, so one large step can carry the panel
-                    // past BottomLocationY.
+                    // One large step is cut short so the panel stops at BottomLocationY.
                     if (panelScroll.Location.Y < BottomLocationY)
                     {
-                        s = CurrentMouseLocation.Y - LastMouseLocation.Y;
+                        s = System.Math.Min(CurrentMouseLocation.Y - LastMouseLocation.Y, BottomLocationY - panelScroll.Location.Y);
                         if (s == 0) return;
                         // Grows the text box by s and shrinks the list by s, keeping the combined
                         // height constant while the bar and list shift down.
@@ -85,7 +84,7 @@ namespace AlgSimulation
                 {
                     if (panelScroll.Location.Y > TopLocationY)
                     {
-                        s = LastMouseLocation.Y-CurrentMouseLocation.Y;
+                        s = System.Math.Min(LastMouseLocation.Y-CurrentMouseLocation.Y, panelScroll.Location.Y - TopLocationY);
                         if (s == 0) return;
                         LastRichTextBoxHeight -= s;
                         richTextBoxAlgIntro.Size = new Size(richTextBoxAlgIntro.Size.Width, LastRichTextBoxHeight);

@@ -90,11 +90,14 @@ namespace AlgSimulation
             try
             {
                 //根据screenImage图片的大小截选对应的屏幕高清截屏**2016-05-21
-                using (Graphics image = Graphics.FromImage(screenImage))
+                lock (LockObject)
                 {
-                    //复制图片
-                    image.CopyFromScreen(selectedMagnifierArea.Location.X, selectedMagnifierArea.Location.Y, 0, 0
-                    , new Size(screenImage.Width, screenImage.Height));
+                    using (Graphics image = Graphics.FromImage(screenImage))
+                    {
+                        //复制图片
+                        image.CopyFromScreen(selectedMagnifierArea.Location.X, selectedMagnifierArea.Location.Y, 0, 0
+                        , new Size(screenImage.Width, screenImage.Height));
+                    }
                 }
             }
             catch (Exception)
@@ -119,7 +122,10 @@ namespace AlgSimulation
                 {
                     backgroundBack.Clear(Color.Transparent);
                     Rectangle bound = new Rectangle(0, 0, width, height);
-                    backgroundBack.DrawImage(screenImage, bound, 0, 0, screenImage.Width, screenImage.Height, GraphicsUnit.Pixel);
+                    lock (LockObject)
+                    {
+                        backgroundBack.DrawImage(screenImage, bound, 0, 0, screenImage.Width, screenImage.Height, GraphicsUnit.Pixel);
+                    }
                     ControlPaint.DrawBorder(backgroundBack, new Rectangle(0, 0, width, height), Color.Black, ButtonBorderStyle.Solid);//绘制缓冲图片边框
                     Rectangle bound1 = this.ClientRectangle;
                     // Drawing the area-sized buffer over the client rectangle enlarges it to the

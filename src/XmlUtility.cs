@@ -22,8 +22,14 @@ namespace AlgSimulation
             XmlSerializer xmlSerializer = new XmlSerializer(type);
             XmlTextWriter textWriter = new XmlTextWriter(fileName, System.Text.Encoding.UTF8);
             textWriter.Formatting = System.Xml.Formatting.Indented;
-            xmlSerializer.Serialize(textWriter, data);
-            textWriter.Close();
+            try
+            {
+                xmlSerializer.Serialize(textWriter, data);
+            }
+            finally
+            {
+                textWriter.Close();
+            }
         }
 
         /// <summary>
@@ -39,8 +45,15 @@ namespace AlgSimulation
             // fetched or expanded.
             textReader.XmlResolver = null;
             // The result is an instance of the given type, and the caller must cast it.
-            object o = xmlSerializer.Deserialize(textReader);
-            textReader.Close();
+            object o;
+            try
+            {
+                o = xmlSerializer.Deserialize(textReader);
+            }
+            finally
+            {
+                textReader.Close();
+            }
             return o;
         }
     }

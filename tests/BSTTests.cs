@@ -29,6 +29,14 @@ namespace AlgSimulation.Tests
             Assert.Same(C, tree.getBranchAndBound0And1KProbNodeRightChildInTree(B));
             Assert.Null(tree.getBranchAndBound0And1KProbNodeLeftChildInTree(A));
             Assert.Same(B, tree.BranchAndBound0And1KProbNode);
+
+            // A root with only a right child: the search must still go right.
+            BST<BranchAndBound0And1KProb.Node> rightOnly = new BST<BranchAndBound0And1KProb.Node>();
+            rightOnly.Insert(A);
+            rightOnly.Insert(B);
+            rightOnly.Insert(C);
+            Assert.Same(C, rightOnly.getBranchAndBound0And1KProbNodeByNameInTree("C"));
+            Assert.Same(C, rightOnly.getBranchAndBound0And1KProbNodeRightChildInTree(B));
         }
 
         private static int CountPixels(Bitmap bitmap, Color color)

@@ -11,6 +11,23 @@ namespace AlgSimulation.Tests
 {
     public class DynamicProgrammingTests : FormTests
     {
+        /// <summary>
+        /// RunToEnd with Mono's cross-thread check on: the worker may touch the tables only
+        /// through Invoke, else it throws and the run breaks.
+        /// </summary>
+        private static List<string> RunOnUiThreadOnly(Form form)
+        {
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                return RunToEnd(form);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+        }
+
         [Fact]
         public void MatrixChainFillsTheTablesAndBracketsTheProduct()
         {
@@ -18,7 +35,7 @@ namespace AlgSimulation.Tests
             Type(form, "textBoxMatrixNum", "3");
             Click(form, "buttonGetData");
             Fill(form, "dataGridViewMatrtix", 0, 0, "10", "×", "20", "20", "×", "5", "5", "×", "30");
-            Assert.Empty(RunToEnd(form));
+            Assert.Empty(RunOnUiThreadOnly(form));
             Assert.Equal(new[] { "1000", "3000", "2500" }, new[] { Cell(form, "dataGridViewM", 2, 1), Cell(form, "dataGridViewM", 3, 2), Cell(form, "dataGridViewM", 3, 1) });
             Assert.Equal(new[] { "1", "2", "2" }, new[] { Cell(form, "dataGridViewS", 2, 1), Cell(form, "dataGridViewS", 3, 2), Cell(form, "dataGridViewS", 3, 1) });
             Assert.Equal("最优值计算表达式：((A1*A2)*A3)", Proc(form).Last());
@@ -58,7 +75,7 @@ namespace AlgSimulation.Tests
             DynamicProgCPOT form = Open<DynamicProgCPOT>();
             Type(form, "textBoxVertexNum", "5");
             Click(form, "buttonGetVertex");
-            Assert.Empty(RunToEnd(form));
+            Assert.Empty(RunOnUiThreadOnly(form));
 
             List<string> expected = new List<string>();
             Action<int, int> traceBack = null;
@@ -113,7 +130,7 @@ namespace AlgSimulation.Tests
         public void KnapsackChoosesTheBestItems()
         {
             DynamicProg0And1KProb form = Knapsack("5", new[] { "2", "1", "3" }, new[] { "3", "2", "4" });
-            Assert.Empty(RunToEnd(form));
+            Assert.Empty(RunOnUiThreadOnly(form));
             Assert.Equal("7", Cell(form, "dataGridViewM", 6, 1));
             DataGridViewRow result = Get<DataGridView>(form, "dataGridViewItem").Rows.Cast<DataGridViewRow>().Single(row => "结果".Equals(row.Cells[0].Value));
             Assert.Equal(new[] { "1", "0", "1" }, result.Cells.Cast<DataGridViewCell>().Skip(1).Select(cell => cell.Value.ToString()));

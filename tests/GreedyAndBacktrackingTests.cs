@@ -201,6 +201,7 @@ namespace AlgSimulation.Tests
             Assert.Equal(new[] { "亲!个数太少!" }, Click(form, "buttonGetQueenNum"));
             Type(form, "textBoxQueenNum", "9");
             Assert.Equal(new[] { "亲!个数太多!" }, Click(form, "buttonGetQueenNum"));
+            Assert.Equal(0, Field(form, "QueenNum"));//a refused size is not drawn
             Type(form, "textBoxQueenNum", "4");
             Click(form, "buttonGetQueenNum");
             Assert.Equal(new[] { "亲!已经得到皇后个数!" }, Click(form, "buttonGetQueenNum"));
