@@ -178,7 +178,7 @@ namespace AlgSimulation
 
             this.SolutionSum = 0;
             this.Backtrack(1);
-            this.DrawColorIndexList.Clear();
+            lock (this.DrawColorIndexList) this.DrawColorIndexList.Clear();
 
             this.SetShowProcMsg("解决方案查找完毕!一共有" + this.SolutionSum.ToString() + "种解决方案");
             this.PauseAndNextStep();
@@ -229,7 +229,7 @@ namespace AlgSimulation
                     DrawColorIndex T = this.DrawColorIndexList.Find(p => p.DrawBackGroundColorX == t);
                     while (T != null)//移除上次未添加成功的坐标
                     {
-                        this.DrawColorIndexList.Remove(T);
+                        lock (this.DrawColorIndexList) this.DrawColorIndexList.Remove(T);
                         T = this.DrawColorIndexList.Find(p => p.DrawBackGroundColorX >= t);
                     }
 
@@ -238,7 +238,7 @@ namespace AlgSimulation
                     this.x[t] = i;
                     SetShowProcMsg(string.Format("t = {0}", t) + string.Format(",将皇后{0}放在{1}行{2}列中", t, t, this.x[t]));
                     DrawColorIndex A = new DrawColorIndex(t, i);
-                    this.DrawColorIndexList.Add(A);
+                    lock (this.DrawColorIndexList) this.DrawColorIndexList.Add(A);
                     this.PauseAndNextStep();
 
                     if (Place(t))//满足条件
@@ -254,7 +254,7 @@ namespace AlgSimulation
                         this.PauseAndNextStep();
                         // The rejected cell is taken off the board before the next pause, so the
                         // user sees it cleared before the next column is tried.
-                        this.DrawColorIndexList.Remove(A);
+                        lock (this.DrawColorIndexList) this.DrawColorIndexList.Remove(A);
                         this.PauseAndNextStep();
                     }
                 }
@@ -467,6 +467,7 @@ namespace AlgSimulation
 
             // Here i walks columns and j walks rows, so a list entry matches when X == j + 1 and Y
             // == i + 1.
+            lock (this.DrawColorIndexList)//工作线程同时在修改列表
             for (int i = 0; i < QueenNum; i++)
             {
                 for (int j = 0; j < QueenNum; j++)
@@ -487,6 +488,8 @@ namespace AlgSimulation
             }
 
             e.Graphics.DrawImage(bitmap, 0, 0);
+            gp.Dispose();
+            bitmap.Dispose();
 
             GC.Collect();
         }

@@ -630,6 +630,8 @@ namespace AlgSimulation
                 Tree.DrawingTreeForBranchAndBoundLoadingProb(ref g, this.labelDrawingTreeLocationHelper.Location, DrawingArrowHeadNode);
             }
             e.Graphics.DrawImage(bit, 0, 0);
+            g.Dispose();
+            bit.Dispose();
             GC.Collect();
         }
 

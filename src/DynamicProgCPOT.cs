@@ -426,6 +426,8 @@ namespace AlgSimulation
                 }
             }
             e.Graphics.DrawImage(dummyImage, 0, 0);
+            dummyGrap.Dispose();
+            dummyImage.Dispose();
             GC.Collect();
         }
         private void DynamicProgCPOT_Load(object sender, EventArgs e)

@@ -718,6 +718,8 @@ namespace AlgSimulation
                 tree.DrawingTree2_GreedyAlgHuffmanCode(ref g, this.treeLocationList[i]);
             }
             e.Graphics.DrawImage((Image)bitmap, 0, 0);
+            g.Dispose();
+            bitmap.Dispose();
             GC.Collect();
         }
 

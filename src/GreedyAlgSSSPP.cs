@@ -581,6 +581,8 @@ namespace AlgSimulation
             }
 
             e.Graphics.DrawImage(bitmap, 0, 0);
+            g.Dispose();
+            bitmap.Dispose();
             GC.Collect();
         }
 

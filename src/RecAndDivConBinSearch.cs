@@ -198,12 +198,12 @@ namespace AlgSimulation
         private void doWork()
         {
             addProcMsg("显示数据!!!");
-            this.SetAllElementLocation();
+            this.Invoke(new Action(this.SetAllElementLocation));
             // The sort must come before the second SetAllElementLocation, because that call
             // rebuilds elementList from dataList. The search then runs on the sorted elements.
             addProcMsg("对数据排序!!!");
             dataList.Sort();
-            this.SetAllElementLocation();
+            this.Invoke(new Action(this.SetAllElementLocation));
 
             addProcMsg("开始查找!!!");
             int findIndex = BinarySearch(elementList, findNum);
@@ -436,6 +436,8 @@ namespace AlgSimulation
             }
 
             e.Graphics.DrawImage(bitmap, 0, 0);
+            bufferGraphics.Dispose();
+            bitmap.Dispose();
             GC.Collect();
         }
 

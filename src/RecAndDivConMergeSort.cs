@@ -301,7 +301,7 @@ namespace AlgSimulation
                 //构建vUnderLineHelper
                 UnderLineHelper vUnderLineHelper = new UnderLineHelper(sl, el);
                 //添加到下划线控制列表
-                underLineHelperList.Add(vUnderLineHelper);
+                lock (underLineHelperList) underLineHelperList.Add(vUnderLineHelper);//绘制时不能同时修改
                 PauseSorting();
 
                 #endregion
@@ -311,7 +311,7 @@ namespace AlgSimulation
                 #region "删除吧一次处理完的下划线"
 
                 //从下划线控制列表移除
-                underLineHelperList.Remove(vUnderLineHelper);
+                lock (underLineHelperList) underLineHelperList.Remove(vUnderLineHelper);
                 UnderLineYAdder -= 2;
 
                 #endregion
@@ -336,7 +336,7 @@ namespace AlgSimulation
                 //构建vUnderLineHelper
                 UnderLineHelper vUnderLineHelper1 = new UnderLineHelper(sl2, el2);
                 //添加到下划线控制列表
-                underLineHelperList.Add(vUnderLineHelper1);
+                lock (underLineHelperList) underLineHelperList.Add(vUnderLineHelper1);
                 PauseSorting();
 
                 #endregion
@@ -346,7 +346,7 @@ namespace AlgSimulation
                 #region "删除吧一次处理完的下划线"
 
                 //从下划线控制列表移除
-                underLineHelperList.Remove(vUnderLineHelper1);
+                lock (underLineHelperList) underLineHelperList.Remove(vUnderLineHelper1);
                 UnderLineYAdder -= 2;
 
                 #endregion
@@ -674,6 +674,7 @@ namespace AlgSimulation
                     tmpLocation.X - circleSideLenHalf, tmpLocation.Y - circleSideLenHalf);
             }
             //绘制下划线
+            lock (underLineHelperList)
             for (int i = 0; i < underLineHelperList.Count; i++)
             {
                 UnderLineHelper uh = underLineHelperList[i];
@@ -681,6 +682,8 @@ namespace AlgSimulation
             }
 
             e.Graphics.DrawImage(bitmap, 0, 0);
+            graphics.Dispose();
+            bitmap.Dispose();
             GC.Collect();
         }
 

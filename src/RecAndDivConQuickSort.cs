@@ -849,6 +849,8 @@ namespace AlgSimulation
                     new Font("Verdana", 16), new SolidBrush(Color.Red), point1.X - iHalfGap, point1.Y - iHalfGap);
             }
             e.Graphics.DrawImage(bitmap1, 0, 0);
+            graphics1.Dispose();
+            bitmap1.Dispose();
             GC.Collect();
 
         }

@@ -359,9 +359,10 @@ namespace AlgSimulation
         private void addProcMsg(string msg)
         {
             // Messages are added on the UI thread. The abort check keeps a message that was queued
-            // after Stop out of a list that has just been cleared.
+            // after Stop out of a list that has just been cleared; by then the thread may be
+            // aborting or already stopped.
             this.Invoke(new Action(() => {
-                    if (thread.ThreadState != System.Threading.ThreadState.Aborted)
+                    if ((thread.ThreadState & (System.Threading.ThreadState.AbortRequested | System.Threading.ThreadState.Aborted | System.Threading.ThreadState.Stopped)) == 0)
                 {
                     this.listBoxProc.Items.Add(
                    (this.ProcCount++) + ": " + msg + "\n"
@@ -512,7 +513,7 @@ namespace AlgSimulation
         private void clear()
         {
             this.isRunning = false;//初始化为没有进行运行
-            this.panel.CreateGraphics().Clear(Color.White);
+            using (Graphics g = this.panel.CreateGraphics()) g.Clear(Color.White);
             this.plateList.Clear();
             this.pictureBox1.Visible = false;
             this.pictureBox2.Visible = false;
@@ -598,6 +599,8 @@ namespace AlgSimulation
             }
 
             e.Graphics.DrawImage(bitmap, 0, 0);
+            g.Dispose();
+            bitmap.Dispose();
             GC.Collect();//清理垃圾
         }
 
