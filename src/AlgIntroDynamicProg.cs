@@ -10,10 +10,10 @@ namespace AlgSimulation
     /// </summary>
     public class AlgIntroDynamicProg : Form
     {
-        private string str0;
-        private string str1;
-        private string str2;
-        private string str3;
+        private string dynamicProgText;
+        private string matrixChainMulText;
+        private string cpotText;
+        private string knapsackText;
         /// <summary>
         /// Only 23 pixels high, so just the tab headers show. The text appears in richTextBox
         /// below.
@@ -141,16 +141,16 @@ namespace AlgSimulation
         {
             try
             {
-                str0 = TxtReadHelper.ReadTxt("DynamicProg.txt");
-                str1 = TxtReadHelper.ReadTxt("DynamicProgMatrixChainMul.txt");
-                str2 = TxtReadHelper.ReadTxt("DynamicProgCPOT.txt");
-                str3 = TxtReadHelper.ReadTxt("DynamicProg0And1KProb.txt");
+                dynamicProgText = TxtReadHelper.ReadTxt("DynamicProg.txt");
+                matrixChainMulText = TxtReadHelper.ReadTxt("DynamicProgMatrixChainMul.txt");
+                cpotText = TxtReadHelper.ReadTxt("DynamicProgCPOT.txt");
+                knapsackText = TxtReadHelper.ReadTxt("DynamicProg0And1KProb.txt");
             }
             catch (Exception ex)
             {
                 LogRecordHelper.WriteLog("读取算法简介出错：" + ex.Message);
             }
-            this.richTextBox.Text = str0;
+            this.richTextBox.Text = dynamicProgText;
         }
         #endregion
 
@@ -163,19 +163,19 @@ namespace AlgSimulation
             {
                 case 0:
                     richTextBox.Text = ""; 
-                    this.richTextBox.Text = str0;
+                    this.richTextBox.Text = dynamicProgText;
                     break;
                 case 1:
                     richTextBox.Text = ""; 
-                    this.richTextBox.Text = str1;
+                    this.richTextBox.Text = matrixChainMulText;
                     break;
                 case 2:
                     richTextBox.Text = ""; 
-                    this.richTextBox.Text = str2;
+                    this.richTextBox.Text = cpotText;
                     break;
                 case 3:
                     richTextBox.Text = ""; 
-                    this.richTextBox.Text = str3;
+                    this.richTextBox.Text = knapsackText;
                     break;
             }
         }

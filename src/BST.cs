@@ -791,25 +791,23 @@ namespace AlgSimulation
                 GreedyAlgHuffmanCode.Node node = subtreeRoot.Data as GreedyAlgHuffmanCode.Node;
 
                 //得到长宽
-                int bitWeight = Math.Max(bit_Left.Size.Width, bit_Right.Size.Width);
-                // Despite its name, bitHeight is the bitmap width.
-                int bitHeight = (bitWeight * 2 + middleHeight);
-                // Despite its name, bitLenth is the height: the taller child, plus the gap, plus
-                // the root radius.
-                int bitLenth = Math.Max(bit_Left.Size.Height, bit_Right.Size.Height) + rootHeight + node.CircleRadius;
+                int childWidth = Math.Max(bit_Left.Size.Width, bit_Right.Size.Width);
+                int bitWidth = (childWidth * 2 + middleHeight);
+                // The height is the taller child, plus the gap, plus the root radius.
+                int bitHeight = Math.Max(bit_Left.Size.Height, bit_Right.Size.Height) + rootHeight + node.CircleRadius;
 
-                Bitmap bm = new Bitmap(bitHeight, bitLenth);//创建Bit对象
+                Bitmap bm = new Bitmap(bitWidth, bitHeight);//创建Bit对象
 
                 //得到画布
                 Graphics g = Graphics.FromImage(bm);
 
                 //画左右子树
-                Point p1 = new Point((bitWeight - bit_Left.Size.Width) / 2, node.CircleRadius + rootHeight);
-                // Left child is centred in the left half of width bitWeight.
+                Point p1 = new Point((childWidth - bit_Left.Size.Width) / 2, node.CircleRadius + rootHeight);
+                // Left child is centred in the left half of width childWidth.
                 g.DrawImage(bit_Left, p1);
 
                 // Right child is centred in the right half, which starts after the middle gap.
-                Point p2 = new Point((bitWeight + middleHeight) + (bitWeight - bit_Right.Size.Width) / 2, node.CircleRadius + rootHeight);
+                Point p2 = new Point((childWidth + middleHeight) + (childWidth - bit_Right.Size.Width) / 2, node.CircleRadius + rootHeight);
                 g.DrawImage(bit_Right, p2);
                 bit_Left.Dispose();
                 bit_Right.Dispose();
@@ -839,18 +837,18 @@ namespace AlgSimulation
                 if (subtreeRoot.Left != null)
                 {
                     //真实左子结点的位置
-                    Point p =new Point (bitWeight / 2, node.CircleRadius + rootHeight+node.CircleRadius);
+                    Point p =new Point (childWidth / 2, node.CircleRadius + rootHeight+node.CircleRadius);
                   
                     //过根结点圆周与左子分支相交的点
-                    int x = Convert.ToInt32(p0.X -5);
+                    int x = p0.X - 5;
                     // The ±5 offsets pull the arrow endpoints in from the circle centres so the
                     // line does not start and end on the centres.
-                    int y = Convert.ToInt32( p0.Y+5);
+                    int y = p0.Y + 5;
                     Point p11 = new Point(x, y);
 
                     //过左子分支圆周和根节点相交的点
-                    int x2 = Convert.ToInt32(p.X +5 );
-                    int y2 = Convert.ToInt32( p.Y -5);
+                    int x2 = p.X + 5;
+                    int y2 = p.Y - 5;
                     Point p21 = new Point(x2, y2);
 
 
@@ -870,16 +868,16 @@ namespace AlgSimulation
                 if (subtreeRoot.Right != null)
                 {
                     //真实右子结点的位置
-                    Point p = new Point(bitWeight + middleHeight + bitWeight / 2, node.CircleRadius + rootHeight + node.CircleRadius);
+                    Point p = new Point(childWidth + middleHeight + childWidth / 2, node.CircleRadius + rootHeight + node.CircleRadius);
                   
                     //过根结点圆周与右子分支相交的点
-                    int x = Convert.ToInt32(p0.X + 5);
-                    int y = Convert.ToInt32(p0.Y + 5);
+                    int x = p0.X + 5;
+                    int y = p0.Y + 5;
                     Point p11 = new Point(x, y);
 
                     //过右子分支圆周和根节点相交的点
-                    int x2 = Convert.ToInt32(p.X - 5);
-                    int y2 = Convert.ToInt32(p.Y - 5);
+                    int x2 = p.X - 5;
+                    int y2 = p.Y - 5;
                     Point p21 = new Point(x2, y2);
 
 
@@ -919,7 +917,7 @@ namespace AlgSimulation
                     int h = this.heightAux(subtreeRoot) - 1;
 
                     //根据高度值调整分支长度与角度
-                    int SpaceLenth = BaseSpaceLenth + h * 12;
+                    int BranchLength = BaseSpaceLenth + h * 12;
                     int Angle = BaseAngle + h * 8;
 
                     //画根节点
@@ -941,9 +939,9 @@ namespace AlgSimulation
 
                     //画分支线
                     double SinValue = Math.Sin(Angle / 180.0);
-                    int LeftSpaceLength = Convert.ToInt32(SpaceLenth * SinValue);
+                    int BranchOffsetX = Convert.ToInt32(BranchLength * SinValue);
                     double CosValue = Math.Cos(Angle / 180.0);
-                    int SpaceLength = Convert.ToInt32(SpaceLenth * CosValue);
+                    int BranchOffsetY = Convert.ToInt32(BranchLength * CosValue);
 
 
                     //画左子树分支
@@ -955,8 +953,8 @@ namespace AlgSimulation
                         int y = Convert.ToInt32(subtreeRootLocation.Y + node.CircleRadius * CosValue-5);
                         Point p1 = new Point(x, y);
 
-                        int x2 = Convert.ToInt32(subtreeRootLocation.X - LeftSpaceLength + node.CircleRadius * SinValue -5);
-                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + SpaceLength - node.CircleRadius * CosValue+5);
+                        int x2 = Convert.ToInt32(subtreeRootLocation.X - BranchOffsetX + node.CircleRadius * SinValue -5);
+                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + BranchOffsetY - node.CircleRadius * CosValue+5);
                         Point p2 = new Point(x2, y2);
                          
                         Pen GreenPen = new Pen(node.CircleColor, 1);
@@ -971,8 +969,8 @@ namespace AlgSimulation
                     }
                     //递归地画左子树
                     DrawingTreeAux2_GreedyAlgHuffmanCode(ref g, subtreeRoot.Left,
-                        new  Point( subtreeRootLocation.X - LeftSpaceLength,
-                        subtreeRootLocation.Y + SpaceLength));
+                        new  Point( subtreeRootLocation.X - BranchOffsetX,
+                        subtreeRootLocation.Y + BranchOffsetY));
 
                     //画右子树分支
                     if (subtreeRoot.Right != null)
@@ -981,8 +979,8 @@ namespace AlgSimulation
                         int y = Convert.ToInt32(subtreeRootLocation.Y + node.CircleRadius * CosValue -5);
                         Point p1 = new Point(x, y);
 
-                        int x2 = Convert.ToInt32(subtreeRootLocation.X + LeftSpaceLength - node.CircleRadius * SinValue +5);
-                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + SpaceLength - node.CircleRadius * CosValue+5);
+                        int x2 = Convert.ToInt32(subtreeRootLocation.X + BranchOffsetX - node.CircleRadius * SinValue +5);
+                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + BranchOffsetY - node.CircleRadius * CosValue+5);
                         Point p2 = new Point(x2, y2);
 
                         Pen GreenPen = new Pen(node.CircleColor, 1);
@@ -996,8 +994,8 @@ namespace AlgSimulation
 
                     }//递归地画右子树
                     DrawingTreeAux2_GreedyAlgHuffmanCode(ref g, subtreeRoot.Right,
-                        new Point(subtreeRootLocation.X + LeftSpaceLength,
-                        subtreeRootLocation.Y + SpaceLength));
+                        new Point(subtreeRootLocation.X + BranchOffsetX,
+                        subtreeRootLocation.Y + BranchOffsetY));
 
 
                 }
@@ -1031,8 +1029,8 @@ namespace AlgSimulation
                     int h = this.heightAux(subtreeRoot) - 1;
 
                     //根据高度值调整分支长度与角度
-                    int SpaceLenth = BaseSpaceLenthForBranchAndBoundLoadingProb + h * h * 12;
-                    // Example: h = 1 gives SpaceLenth 42 and Angle 75. 75/180 ≈ 0.417, so the
+                    int BranchLength = BaseSpaceLenthForBranchAndBoundLoadingProb + h * h * 12;
+                    // Example: h = 1 gives BranchLength 42 and Angle 75. 75/180 ≈ 0.417, so the
                     // child sits 17 px aside and 38 px down.
                     int Angle = BaseAngleForBranchAndBoundLoadingProb + h * 55;
 
@@ -1065,9 +1063,9 @@ namespace AlgSimulation
 
                     //画分支线
                     double SinValue = Math.Sin(Angle / 180.0);
-                    int LeftSpaceLength = Convert.ToInt32(SpaceLenth * SinValue);
+                    int BranchOffsetX = Convert.ToInt32(BranchLength * SinValue);
                     double CosValue = Math.Cos(Angle / 180.0);
-                    int SpaceLength = Convert.ToInt32(SpaceLenth * CosValue);
+                    int BranchOffsetY = Convert.ToInt32(BranchLength * CosValue);
 
 
                     //画左子树分支
@@ -1077,8 +1075,8 @@ namespace AlgSimulation
                         int y = Convert.ToInt32(subtreeRootLocation.Y + node.CircleRadius * CosValue - 5);
                         Point p1 = new Point(x, y);
 
-                        int x2 = Convert.ToInt32(subtreeRootLocation.X - LeftSpaceLength + node.CircleRadius * SinValue - 5);
-                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + SpaceLength - node.CircleRadius * CosValue + 5);
+                        int x2 = Convert.ToInt32(subtreeRootLocation.X - BranchOffsetX + node.CircleRadius * SinValue - 5);
+                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + BranchOffsetY - node.CircleRadius * CosValue + 5);
                         Point p2 = new Point(x2, y2);
 
                         Pen GreenPen = new Pen(node.CircleColor, 1);
@@ -1095,8 +1093,8 @@ namespace AlgSimulation
                     }
                     //递归地画左子树
                     DrawingTreeAuxForBranchAndBoundLoadingProb(ref g, subtreeRoot.Left,
-                        new Point(subtreeRootLocation.X - LeftSpaceLength,
-                        subtreeRootLocation.Y + SpaceLength), ArrowHeadNode);
+                        new Point(subtreeRootLocation.X - BranchOffsetX,
+                        subtreeRootLocation.Y + BranchOffsetY), ArrowHeadNode);
 
                     //画右子树分支
                     if (subtreeRoot.Right != null)
@@ -1105,8 +1103,8 @@ namespace AlgSimulation
                         int y = Convert.ToInt32(subtreeRootLocation.Y + node.CircleRadius * CosValue - 5);
                         Point p1 = new Point(x, y);
 
-                        int x2 = Convert.ToInt32(subtreeRootLocation.X + LeftSpaceLength - node.CircleRadius * SinValue + 5);
-                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + SpaceLength - node.CircleRadius * CosValue + 5);
+                        int x2 = Convert.ToInt32(subtreeRootLocation.X + BranchOffsetX - node.CircleRadius * SinValue + 5);
+                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + BranchOffsetY - node.CircleRadius * CosValue + 5);
                         Point p2 = new Point(x2, y2);
 
                         Pen GreenPen = new Pen(node.CircleColor, 1);
@@ -1122,8 +1120,8 @@ namespace AlgSimulation
                     // Right subtree is drawn after the left, so where both overlap the right side
                     // ends up on top.
                     DrawingTreeAuxForBranchAndBoundLoadingProb(ref g, subtreeRoot.Right,
-                        new Point(subtreeRootLocation.X + LeftSpaceLength,
-                        subtreeRootLocation.Y + SpaceLength),ArrowHeadNode);
+                        new Point(subtreeRootLocation.X + BranchOffsetX,
+                        subtreeRootLocation.Y + BranchOffsetY),ArrowHeadNode);
 
 
                 }
@@ -1160,7 +1158,7 @@ namespace AlgSimulation
                     int h = this.heightAux(subtreeRoot) - 1;
 
                     //根据高度值调整分支长度与角度
-                    int SpaceLenth = BaseSpaceLenth_BranchAndBound0And1KProb + h * h * BaseSpaceLenth_Adder;
+                    int BranchLength = BaseSpaceLenth_BranchAndBound0And1KProb + h * h * BaseSpaceLenth_Adder;
                     int Angle = BaseAngle_BranchAndBound0And1KProb + h * BaseAngle_Adder;
 
                     //画根节点
@@ -1223,9 +1221,9 @@ namespace AlgSimulation
 
                     //画分支线
                     double SinValue = Math.Sin(Angle / 180.0);
-                    int LeftSpaceLength = Convert.ToInt32(SpaceLenth * SinValue);
+                    int BranchOffsetX = Convert.ToInt32(BranchLength * SinValue);
                     double CosValue = Math.Cos(Angle / 180.0);
-                    int SpaceLength = Convert.ToInt32(SpaceLenth * CosValue);
+                    int BranchOffsetY = Convert.ToInt32(BranchLength * CosValue);
 
 
                     //画左子树分支
@@ -1235,8 +1233,8 @@ namespace AlgSimulation
                         int y = Convert.ToInt32(subtreeRootLocation.Y + node.CircleRadius * CosValue - 5);
                         Point p1 = new Point(x, y);
 
-                        int x2 = Convert.ToInt32(subtreeRootLocation.X - LeftSpaceLength + node.CircleRadius * SinValue - 5);
-                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + SpaceLength - node.CircleRadius * CosValue + 5);
+                        int x2 = Convert.ToInt32(subtreeRootLocation.X - BranchOffsetX + node.CircleRadius * SinValue - 5);
+                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + BranchOffsetY - node.CircleRadius * CosValue + 5);
                         Point p2 = new Point(x2, y2);
 
                         Pen GreenPen = new Pen(node.CircleColor, 1);
@@ -1258,8 +1256,8 @@ namespace AlgSimulation
                     }
                     //递归地画左子树
                     DrawingTreeAux_BranchAndBound0And1KProb(ref g, subtreeRoot.Left,
-                        new Point(subtreeRootLocation.X - LeftSpaceLength,
-                        subtreeRootLocation.Y + SpaceLength), DrawingArrowHeadNode,DrawingXNode);
+                        new Point(subtreeRootLocation.X - BranchOffsetX,
+                        subtreeRootLocation.Y + BranchOffsetY), DrawingArrowHeadNode,DrawingXNode);
 
                     //画右子树分支
                     if (subtreeRoot.Right != null)
@@ -1268,8 +1266,8 @@ namespace AlgSimulation
                         int y = Convert.ToInt32(subtreeRootLocation.Y + node.CircleRadius * CosValue - 5);
                         Point p1 = new Point(x, y);
 
-                        int x2 = Convert.ToInt32(subtreeRootLocation.X + LeftSpaceLength - node.CircleRadius * SinValue + 5);
-                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + SpaceLength - node.CircleRadius * CosValue + 5);
+                        int x2 = Convert.ToInt32(subtreeRootLocation.X + BranchOffsetX - node.CircleRadius * SinValue + 5);
+                        int y2 = Convert.ToInt32(subtreeRootLocation.Y + BranchOffsetY - node.CircleRadius * CosValue + 5);
                         Point p2 = new Point(x2, y2);
 
                         Pen GreenPen = new Pen(node.CircleColor, 1);
@@ -1291,8 +1289,8 @@ namespace AlgSimulation
                     }
                     //递归地画右子树
                     DrawingTreeAux_BranchAndBound0And1KProb(ref g, subtreeRoot.Right,
-                        new Point(subtreeRootLocation.X + LeftSpaceLength,
-                        subtreeRootLocation.Y + SpaceLength), DrawingArrowHeadNode, DrawingXNode);
+                        new Point(subtreeRootLocation.X + BranchOffsetX,
+                        subtreeRootLocation.Y + BranchOffsetY), DrawingArrowHeadNode, DrawingXNode);
 
 
                 }

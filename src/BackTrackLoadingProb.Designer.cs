@@ -46,7 +46,7 @@ namespace AlgSimulation
             this.label1 = new System.Windows.Forms.Label();
             this.listBoxCode = new System.Windows.Forms.ListBox();
             this.dataGridViewContainer = new System.Windows.Forms.DataGridView();
-            this.dataGridViewdataGridViewCurrentSolution = new System.Windows.Forms.DataGridView();
+            this.dataGridViewCurrentSolution = new System.Windows.Forms.DataGridView();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.panelShowData = new System.Windows.Forms.Panel();
@@ -57,13 +57,13 @@ namespace AlgSimulation
             this.label = new System.Windows.Forms.Label();
             this.textBoxCurrentLoadWeight = new System.Windows.Forms.TextBox();
             this.panel = new AlgSimulation.MyPanel();
-            this.labelPanelLocatinHelper = new System.Windows.Forms.Label();
+            this.labelPanelLocationHelper = new System.Windows.Forms.Label();
             this.panelScroll = new System.Windows.Forms.Panel();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewBestSolution)).BeginInit();
             this.panelManip.SuspendLayout();
             this.panelInput.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewContainer)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewdataGridViewCurrentSolution)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCurrentSolution)).BeginInit();
             this.panelShowData.SuspendLayout();
             this.panel.SuspendLayout();
             this.SuspendLayout();
@@ -268,16 +268,16 @@ namespace AlgSimulation
             this.dataGridViewContainer.Size = new System.Drawing.Size(240, 72);
             this.dataGridViewContainer.TabIndex = 24;
             // 
-            // dataGridViewdataGridViewCurrentSolution
+            // dataGridViewCurrentSolution
             // 
-            this.dataGridViewdataGridViewCurrentSolution.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.dataGridViewdataGridViewCurrentSolution.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridViewdataGridViewCurrentSolution.Location = new System.Drawing.Point(432, 279);
-            this.dataGridViewdataGridViewCurrentSolution.Name = "dataGridViewdataGridViewCurrentSolution";
-            this.dataGridViewdataGridViewCurrentSolution.RowHeadersVisible = false;
-            this.dataGridViewdataGridViewCurrentSolution.RowTemplate.Height = 23;
-            this.dataGridViewdataGridViewCurrentSolution.Size = new System.Drawing.Size(240, 69);
-            this.dataGridViewdataGridViewCurrentSolution.TabIndex = 24;
+            this.dataGridViewCurrentSolution.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.dataGridViewCurrentSolution.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewCurrentSolution.Location = new System.Drawing.Point(432, 279);
+            this.dataGridViewCurrentSolution.Name = "dataGridViewCurrentSolution";
+            this.dataGridViewCurrentSolution.RowHeadersVisible = false;
+            this.dataGridViewCurrentSolution.RowTemplate.Height = 23;
+            this.dataGridViewCurrentSolution.Size = new System.Drawing.Size(240, 69);
+            this.dataGridViewCurrentSolution.TabIndex = 24;
             // 
             // label4
             // 
@@ -372,20 +372,20 @@ namespace AlgSimulation
             // panel
             // 
             this.panel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
-            this.panel.Controls.Add(this.labelPanelLocatinHelper);
+            this.panel.Controls.Add(this.labelPanelLocationHelper);
             this.panel.Location = new System.Drawing.Point(678, 65);
             this.panel.Name = "panel";
             this.panel.Size = new System.Drawing.Size(507, 10);
             this.panel.TabIndex = 20;
             this.panel.Visible = false;
             // 
-            // labelPanelLocatinHelper
+            // labelPanelLocationHelper
             // 
-            this.labelPanelLocatinHelper.AutoSize = true;
-            this.labelPanelLocatinHelper.Location = new System.Drawing.Point(0, 0);
-            this.labelPanelLocatinHelper.Name = "labelPanelLocatinHelper";
-            this.labelPanelLocatinHelper.Size = new System.Drawing.Size(0, 12);
-            this.labelPanelLocatinHelper.TabIndex = 0;
+            this.labelPanelLocationHelper.AutoSize = true;
+            this.labelPanelLocationHelper.Location = new System.Drawing.Point(0, 0);
+            this.labelPanelLocationHelper.Name = "labelPanelLocationHelper";
+            this.labelPanelLocationHelper.Size = new System.Drawing.Size(0, 12);
+            this.labelPanelLocationHelper.TabIndex = 0;
             // 
             // panelScroll
             // 
@@ -402,7 +402,7 @@ namespace AlgSimulation
             this.ClientSize = new System.Drawing.Size(1202, 520);
             this.Controls.Add(this.panelScroll);
             this.Controls.Add(this.panelShowData);
-            this.Controls.Add(this.dataGridViewdataGridViewCurrentSolution);
+            this.Controls.Add(this.dataGridViewCurrentSolution);
             this.Controls.Add(this.dataGridViewContainer);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label4);
@@ -424,7 +424,7 @@ namespace AlgSimulation
             this.panelInput.ResumeLayout(false);
             this.panelInput.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewContainer)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewdataGridViewCurrentSolution)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewCurrentSolution)).EndInit();
             this.panelShowData.ResumeLayout(false);
             this.panelShowData.PerformLayout();
             this.panel.ResumeLayout(false);
@@ -444,7 +444,7 @@ namespace AlgSimulation
         private System.Windows.Forms.Button buttonNextStep;
         private System.Windows.Forms.Button buttonStart;
         private MyPanel panel;
-        private System.Windows.Forms.Label labelPanelLocatinHelper;
+        private System.Windows.Forms.Label labelPanelLocationHelper;
         private System.Windows.Forms.Panel panelInput;
         private System.Windows.Forms.Button buttonGetContainerData;
         private System.Windows.Forms.TextBox textBoxContainerNum;
@@ -453,7 +453,7 @@ namespace AlgSimulation
         private System.Windows.Forms.DataGridView dataGridViewContainer;
         private System.Windows.Forms.TextBox textBoxFirstSteamerLoadWeight;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.DataGridView dataGridViewdataGridViewCurrentSolution;
+        private System.Windows.Forms.DataGridView dataGridViewCurrentSolution;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Panel panelShowData;

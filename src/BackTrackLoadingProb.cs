@@ -345,42 +345,42 @@ namespace AlgSimulation
         {
             this.Invoke((Action)(() =>
             {
-                dataGridViewdataGridViewCurrentSolution.Rows.Clear();
-                dataGridViewdataGridViewCurrentSolution.Columns.Clear();
+                dataGridViewCurrentSolution.Rows.Clear();
+                dataGridViewCurrentSolution.Columns.Clear();
 
                 for (int i = 0; i <= ContainerNum; i++)
                 {
                     if (i != 0)
                     {
-                        int colIndex = dataGridViewdataGridViewCurrentSolution.Columns.Add("Column" + i, i + "");
-                        dataGridViewdataGridViewCurrentSolution.Columns[colIndex].ReadOnly = true;//设置是否为只读
-                        dataGridViewdataGridViewCurrentSolution.Columns[colIndex].Width = 30;
-                        dataGridViewdataGridViewCurrentSolution.Columns[colIndex].SortMode = DataGridViewColumnSortMode.NotSortable;
+                        int colIndex = dataGridViewCurrentSolution.Columns.Add("Column" + i, i + "");
+                        dataGridViewCurrentSolution.Columns[colIndex].ReadOnly = true;//设置是否为只读
+                        dataGridViewCurrentSolution.Columns[colIndex].Width = 30;
+                        dataGridViewCurrentSolution.Columns[colIndex].SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
                     else
                     {
-                        int colIndex = dataGridViewdataGridViewCurrentSolution.Columns.Add("Column" + i, "序号");
-                        dataGridViewdataGridViewCurrentSolution.Columns[colIndex].ReadOnly = true;//设置是否为只读
-                        dataGridViewdataGridViewCurrentSolution.Columns[colIndex].Width = 50;
-                        dataGridViewdataGridViewCurrentSolution.Columns[colIndex].SortMode = DataGridViewColumnSortMode.NotSortable;
+                        int colIndex = dataGridViewCurrentSolution.Columns.Add("Column" + i, "序号");
+                        dataGridViewCurrentSolution.Columns[colIndex].ReadOnly = true;//设置是否为只读
+                        dataGridViewCurrentSolution.Columns[colIndex].Width = 50;
+                        dataGridViewCurrentSolution.Columns[colIndex].SortMode = DataGridViewColumnSortMode.NotSortable;
                     }
                 }
-                dataGridViewdataGridViewCurrentSolution.AllowUserToResizeColumns = false; //设置是否允许调整所有的列大小。
-                dataGridViewdataGridViewCurrentSolution.AllowUserToResizeRows = false;
+                dataGridViewCurrentSolution.AllowUserToResizeColumns = false; //设置是否允许调整所有的列大小。
+                dataGridViewCurrentSolution.AllowUserToResizeRows = false;
 
                 //添加行
 
-                int rowIndex = dataGridViewdataGridViewCurrentSolution.Rows.Add();
+                int rowIndex = dataGridViewCurrentSolution.Rows.Add();
 
                 for (int i = 0; i <= ContainerNum; i++)
                 {
                     if (i == 0)
                     {
-                        dataGridViewdataGridViewCurrentSolution[i, rowIndex].Value = "取值";
+                        dataGridViewCurrentSolution[i, rowIndex].Value = "取值";
                     }
                     else
                     {
-                        dataGridViewdataGridViewCurrentSolution[i, rowIndex].Value = x[i];
+                        dataGridViewCurrentSolution[i, rowIndex].Value = x[i];
                     }
                 }
             }));
@@ -518,8 +518,8 @@ namespace AlgSimulation
             dataGridViewContainer.Rows.Clear();
             dataGridViewContainer.Columns.Clear();
 
-            dataGridViewdataGridViewCurrentSolution.Rows.Clear();
-            dataGridViewdataGridViewCurrentSolution.Columns.Clear();
+            dataGridViewCurrentSolution.Rows.Clear();
+            dataGridViewCurrentSolution.Columns.Clear();
 
             dataGridViewBestSolution.Rows.Clear();
             dataGridViewBestSolution.Columns.Clear();
@@ -545,7 +545,7 @@ namespace AlgSimulation
 
             //放大镜
             ShowModuleMagnifierFormHelper showMagnifierFormHelper = new ShowModuleMagnifierFormHelper(new Control[] { richTextBoxAlgIntro, listBoxCode, listBoxProc, dataGridViewContainer, dataGridViewBestSolution,
-                                                            dataGridViewdataGridViewCurrentSolution,panelShowData});
+                                                            dataGridViewCurrentSolution,panelShowData});
 
             this.FormClosing += delegate(object x, FormClosingEventArgs y)
             {

@@ -45,7 +45,7 @@ namespace AlgSimulation
             this.listBoxProc = new System.Windows.Forms.ListBox();
             this.dataGridViewSolution = new System.Windows.Forms.DataGridView();
             this.panel = new AlgSimulation.MyPanel();
-            this.labelPanelLocatinHelper = new System.Windows.Forms.Label();
+            this.labelPanelLocationHelper = new System.Windows.Forms.Label();
             this.panelScroll = new System.Windows.Forms.Panel();
             this.panelManip.SuspendLayout();
             this.panelInput.SuspendLayout();
@@ -280,20 +280,20 @@ namespace AlgSimulation
             // panel
             // 
             this.panel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
-            this.panel.Controls.Add(this.labelPanelLocatinHelper);
+            this.panel.Controls.Add(this.labelPanelLocationHelper);
             this.panel.Location = new System.Drawing.Point(783, 80);
             this.panel.Name = "panel";
             this.panel.Size = new System.Drawing.Size(403, 400);
             this.panel.TabIndex = 12;
             this.panel.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Paint);
             // 
-            // labelPanelLocatinHelper
+            // labelPanelLocationHelper
             // 
-            this.labelPanelLocatinHelper.AutoSize = true;
-            this.labelPanelLocatinHelper.Location = new System.Drawing.Point(0, 0);
-            this.labelPanelLocatinHelper.Name = "labelPanelLocatinHelper";
-            this.labelPanelLocatinHelper.Size = new System.Drawing.Size(0, 12);
-            this.labelPanelLocatinHelper.TabIndex = 0;
+            this.labelPanelLocationHelper.AutoSize = true;
+            this.labelPanelLocationHelper.Location = new System.Drawing.Point(0, 0);
+            this.labelPanelLocationHelper.Name = "labelPanelLocationHelper";
+            this.labelPanelLocationHelper.Size = new System.Drawing.Size(0, 12);
+            this.labelPanelLocationHelper.TabIndex = 0;
             // 
             // panelScroll
             // 

@@ -50,7 +50,7 @@ namespace AlgSimulation
         private Button buttonNextStep;
         private Panel panelManip;
         private Button buttonStart;
-        private Label labelPanelLocatinHelper;
+        private Label labelPanelLocationHelper;
         private Panel panelInput;
         private Button buttonGetQueenNum;
         private ListBox listBoxCode;
@@ -444,13 +444,13 @@ namespace AlgSimulation
             gp.Clear(Color.White);
 
             //画外层矩形
-            Point outPoint = new Point(this.labelPanelLocatinHelper.Location.X + 20, this.labelPanelLocatinHelper.Location.Y + 20);
+            Point outPoint = new Point(this.labelPanelLocationHelper.Location.X + 20, this.labelPanelLocationHelper.Location.Y + 20);
 
             // Column numbers go along the top and row numbers down the left, each starting at 1.
             for (int i = 0; i < QueenNum; i++)
             {
-                int rectX = this.labelPanelLocatinHelper.Location.X + 30;
-                int rectY = this.labelPanelLocatinHelper.Location.Y - 5;
+                int rectX = this.labelPanelLocationHelper.Location.X + 30;
+                int rectY = this.labelPanelLocationHelper.Location.Y - 5;
 
                 gp.DrawString((i + 1).ToString(), new Font("Verdana", 15),
                     new SolidBrush(Color.Red), rectX + i * PixelAdder, rectY);
@@ -458,8 +458,8 @@ namespace AlgSimulation
 
             for (int i = 0; i < QueenNum; i++)
             {
-                int rectX = this.labelPanelLocatinHelper.Location.X;
-                int rectY = this.labelPanelLocatinHelper.Location.Y +25;
+                int rectX = this.labelPanelLocationHelper.Location.X;
+                int rectY = this.labelPanelLocationHelper.Location.Y +25;
 
                 gp.DrawString((i + 1).ToString(), new Font("Verdana", 15),
                     new SolidBrush(Color.Red), rectX, rectY + i * PixelAdder);

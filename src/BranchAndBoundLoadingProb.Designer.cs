@@ -50,7 +50,7 @@ namespace AlgSimulation
             this.panelScroll = new System.Windows.Forms.Panel();
             this.panel = new MyPanel();
             this.labelDrawingTreeLocationHelper = new System.Windows.Forms.Label();
-            this.labelPanelLocatinHelper = new System.Windows.Forms.Label();
+            this.labelPanelLocationHelper = new System.Windows.Forms.Label();
             this.panelInput.SuspendLayout();
             this.panelManip.SuspendLayout();
             this.panelShowData.SuspendLayout();
@@ -359,7 +359,7 @@ namespace AlgSimulation
             // 
             this.panel.BackColor = System.Drawing.Color.FromArgb(128, 255, 128);
             this.panel.Controls.Add(this.labelDrawingTreeLocationHelper);
-            this.panel.Controls.Add(this.labelPanelLocatinHelper);
+            this.panel.Controls.Add(this.labelPanelLocationHelper);
             this.panel.Location = new System.Drawing.Point(364, 118);
             this.panel.Name = "panel";
             this.panel.Size = new System.Drawing.Size(863, 265);
@@ -374,13 +374,13 @@ namespace AlgSimulation
             this.labelDrawingTreeLocationHelper.Size = new System.Drawing.Size(0, 12);
             this.labelDrawingTreeLocationHelper.TabIndex = 1;
             // 
-            // labelPanelLocatinHelper
+            // labelPanelLocationHelper
             // 
-            this.labelPanelLocatinHelper.AutoSize = true;
-            this.labelPanelLocatinHelper.Location = new System.Drawing.Point(0, 0);
-            this.labelPanelLocatinHelper.Name = "labelPanelLocatinHelper";
-            this.labelPanelLocatinHelper.Size = new System.Drawing.Size(0, 12);
-            this.labelPanelLocatinHelper.TabIndex = 0;
+            this.labelPanelLocationHelper.AutoSize = true;
+            this.labelPanelLocationHelper.Location = new System.Drawing.Point(0, 0);
+            this.labelPanelLocationHelper.Name = "labelPanelLocationHelper";
+            this.labelPanelLocationHelper.Size = new System.Drawing.Size(0, 12);
+            this.labelPanelLocationHelper.TabIndex = 0;
             // 
             // BranchAndBoundLoadingProb
             // 
@@ -436,7 +436,7 @@ namespace AlgSimulation
         private System.Windows.Forms.DataGridView dataGridViewContainer;
         private System.Windows.Forms.ListBox listBoxProc;
         private MyPanel panel;
-        private System.Windows.Forms.Label labelPanelLocatinHelper;
+        private System.Windows.Forms.Label labelPanelLocationHelper;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TextBox textBoxRemainderContainerWeight;
         private System.Windows.Forms.Label labelDrawingTreeLocationHelper;

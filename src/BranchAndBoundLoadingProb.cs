@@ -387,9 +387,9 @@ namespace AlgSimulation
                 UpdateData(i, Ew, bestW, r);
                 //检查左儿子结点
                 int wt = Ew + w[i];
-                Node child = Tree.getBranchAndBoundLoadingProbNodeInTree(root, true);
-                SetShowProcMsg("检查左儿子结点" + getNodeName(child));
-                SetDrawingArrowHeadNode(child);
+                Node leftChild = Tree.getBranchAndBoundLoadingProbNodeInTree(root, true);
+                SetShowProcMsg("检查左儿子结点" + getNodeName(leftChild));
+                SetDrawingArrowHeadNode(leftChild);
                 if (wt <= c) //可行结点
                 {
                     SetShowProcMsg("Ew(A)+w[" + i + "]=" + wt + " <= " + c);
@@ -405,27 +405,27 @@ namespace AlgSimulation
                     if (i < n)
                     {
                         Q.Enqueue(wt);
-                        PrintMsgQueue.Enqueue(child);
-                        SetShowProcMsg("将左儿子结点" + getNodeName(child) + "插入队列，队列:" + getPrintMsgQueueString());
+                        PrintMsgQueue.Enqueue(leftChild);
+                        SetShowProcMsg("将左儿子结点" + getNodeName(leftChild) + "插入队列，队列:" + getPrintMsgQueueString());
                     }
                 }
                 else
                 {
                     SetShowProcMsg("Ew(A)+w[" + i + "]=" + wt + " > " + c + ", 左儿子结点舍弃");
                 }
-                Node parent = Tree.getBranchAndBoundLoadingProbNodeInTree(root, false);
+                Node rightChild = Tree.getBranchAndBoundLoadingProbNodeInTree(root, false);
                 SetShowProcMsg("检查右儿子结点" 
-                    + getNodeName(parent) + " Ew + r = " 
+                    + getNodeName(rightChild) + " Ew + r = " 
                     + (Ew+r).ToString() + ", bestw = " + bestW);
-                SetDrawingArrowHeadNode(parent);
+                SetDrawingArrowHeadNode(rightChild);
                 // The right child leaves container i out, so its best possible load is Ew + r. If
                 // that cannot beat bestW, the whole subtree is dropped. With Ew = 3, r = 2 and
                 // bestW = 5, 3 + 2 > 5 fails and the right child is pruned.
                 if (Ew + r > bestW && i < n)  //可能含最优解,不含最优解的右儿子被剪枝
                 {
                     Q.Enqueue(Ew);
-                    PrintMsgQueue.Enqueue(parent);
-                    SetShowProcMsg("将右儿子结点" + getNodeName(parent) + "插入队列，队列:" + getPrintMsgQueueString());
+                    PrintMsgQueue.Enqueue(rightChild);
+                    SetShowProcMsg("将右儿子结点" + getNodeName(rightChild) + "插入队列，队列:" + getPrintMsgQueueString());
                 }
                 else
                 {

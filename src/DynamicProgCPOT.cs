@@ -21,7 +21,7 @@ namespace AlgSimulation
         private Button buttonStop;
         private Button buttonNextStep;
         private Button buttonStart;
-        private Label labelPanelLocatinHelper;
+        private Label labelPanelLocationHelper;
         private Label labelCenterLocationHelper;
         private Label label2;
         private Label label3;
@@ -78,7 +78,7 @@ namespace AlgSimulation
                 return;
             }
             VertexNum = vertexNum;
-            Point panelLocation = new Point(labelPanelLocatinHelper.Location.X + 170, labelPanelLocatinHelper.Location.Y + 50);
+            Point panelLocation = new Point(labelPanelLocationHelper.Location.X + 170, labelPanelLocationHelper.Location.Y + 50);
             VertexPointList = GetPolygon(panelLocation, VertexNum);
             isGetVertex = true;
             panel.Refresh();
@@ -104,7 +104,7 @@ namespace AlgSimulation
                 // lie between 80 and about 110 pixels from the centre.
                 int newX = center.X + Convert.ToInt32(x * (r + r1.Next(0, 30)));
                 int newY = center.Y + -1 * Convert.ToInt32(y * (r + r1.Next(0, 30)));
-                VertexPointList.Add(new Point(newX + labelPanelLocatinHelper.Location.X, newY + labelPanelLocatinHelper.Location.Y));
+                VertexPointList.Add(new Point(newX + labelPanelLocationHelper.Location.X, newY + labelPanelLocationHelper.Location.Y));
             }
             return VertexPointList;
         }
@@ -216,9 +216,9 @@ namespace AlgSimulation
                     // t[i+1][j]. t[i+1][j] is already filled because it spans one vertex fewer,
                     // filled in the previous r round.
                     t[i, j] = t[i + 1, j] + weight(i - 1, i, j);
-                    var zys = "t[" + i + "][" + j + "] = t[" + (i + 1) + "][" + j + "] + weight(" + (i - 1) + "," +i + "," + j + ")";
-                    var zys1 = " = " + t[i + 1, j] + " + " + weight(i - 1, i, j);
-                    SetShowProcMsg(zys + zys1+" = "+t[i,j]);
+                    var left = "t[" + i + "][" + j + "] = t[" + (i + 1) + "][" + j + "] + weight(" + (i - 1) + "," +i + "," + j + ")";
+                    var right = " = " + t[i + 1, j] + " + " + weight(i - 1, i, j);
+                    SetShowProcMsg(left + right+" = "+t[i,j]);
                     // Grid cells are addressed [column, row], so [j, i] puts t[i][j] at row i,
                     // column j; column 0 and row 0 hold the header numbers written in
                     // buttonStart_Click.
@@ -394,40 +394,40 @@ namespace AlgSimulation
         private void panel_Paint(object sender, PaintEventArgs e)
         {
             // Drawing goes to an off-screen bitmap first and is copied to the panel in one step.
-            Bitmap dummyImage = new Bitmap(panel.Size.Width, panel.Size.Height);
-            Graphics dummyGrap = Graphics.FromImage(dummyImage);
-            dummyGrap.Clear(Color.White);
+            Bitmap bitmap = new Bitmap(panel.Size.Width, panel.Size.Height);
+            Graphics g = Graphics.FromImage(bitmap);
+            g.Clear(Color.White);
 
             for (int i = 0; i < VertexNum; i++)
             {
-                dummyGrap.FillRectangle(new SolidBrush(Color.Red), VertexPointList[i].X, VertexPointList[i].Y, 2, 2);
+                g.FillRectangle(new SolidBrush(Color.Red), VertexPointList[i].X, VertexPointList[i].Y, 2, 2);
                 Point point = new Point(VertexPointList[i].X, VertexPointList[i].Y);
                 // Labels for vertices left of or above the centre are shifted 20 pixels up or left
                 // so they sit outside the polygon.
                 int tmpx = point.X - labelCenterLocationHelper.Location.X > 0 ? 0 : -20;
                 int tmpy = point.Y - labelCenterLocationHelper.Location.Y > 0 ? 0 : -20;
-                dummyGrap.DrawString(("v" + i).PadLeft(3, ' '), new Font("Verdana", 10), new SolidBrush(Color.Red), point.X + tmpx, point.Y + tmpy);
+                g.DrawString(("v" + i).PadLeft(3, ' '), new Font("Verdana", 10), new SolidBrush(Color.Red), point.X + tmpx, point.Y + tmpy);
                 if (i != 0)
                 {
-                    dummyGrap.DrawLine(new Pen(Color.Blue), VertexPointList[i - 1], VertexPointList[i]);
+                    g.DrawLine(new Pen(Color.Blue), VertexPointList[i - 1], VertexPointList[i]);
                 }
             }
             if (VertexNum > 2)
-                dummyGrap.DrawLine(new Pen(Color.Blue), VertexPointList[VertexPointList.Count - 1], VertexPointList[0]);
+                g.DrawLine(new Pen(Color.Blue), VertexPointList[VertexPointList.Count - 1], VertexPointList[0]);
             // Triangles are only drawn once the trace-back phase has begun, so nothing appears
             // while the tables are still being filled.
             if (isTriangulationProc)
             {
                 foreach (var item in TriangulationProcList)
                 {
-                    dummyGrap.DrawLine(new Pen(item.color), VertexPointList[item.index1], VertexPointList[item.index2]);
-                    dummyGrap.DrawLine(new Pen(item.color), VertexPointList[item.index2], VertexPointList[item.index3]);
-                    dummyGrap.DrawLine(new Pen(item.color), VertexPointList[item.index1], VertexPointList[item.index3]);
+                    g.DrawLine(new Pen(item.color), VertexPointList[item.index1], VertexPointList[item.index2]);
+                    g.DrawLine(new Pen(item.color), VertexPointList[item.index2], VertexPointList[item.index3]);
+                    g.DrawLine(new Pen(item.color), VertexPointList[item.index1], VertexPointList[item.index3]);
                 }
             }
-            e.Graphics.DrawImage(dummyImage, 0, 0);
-            dummyGrap.Dispose();
-            dummyImage.Dispose();
+            e.Graphics.DrawImage(bitmap, 0, 0);
+            g.Dispose();
+            bitmap.Dispose();
             GC.Collect();
         }
         private void DynamicProgCPOT_Load(object sender, EventArgs e)
@@ -483,7 +483,7 @@ namespace AlgSimulation
             this.label1 = new System.Windows.Forms.Label();
             this.panel = new System.Windows.Forms.Panel();
             this.labelCenterLocationHelper = new System.Windows.Forms.Label();
-            this.labelPanelLocatinHelper = new System.Windows.Forms.Label();
+            this.labelPanelLocationHelper = new System.Windows.Forms.Label();
             this.dataGridViewT = new System.Windows.Forms.DataGridView();
             this.dataGridViewS = new System.Windows.Forms.DataGridView();
             this.panelManip = new System.Windows.Forms.Panel();
@@ -599,7 +599,7 @@ namespace AlgSimulation
             // 
             this.panel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
             this.panel.Controls.Add(this.labelCenterLocationHelper);
-            this.panel.Controls.Add(this.labelPanelLocatinHelper);
+            this.panel.Controls.Add(this.labelPanelLocationHelper);
             this.panel.Location = new System.Drawing.Point(433, 296);
             this.panel.Name = "panel";
             this.panel.Size = new System.Drawing.Size(407, 260);
@@ -614,13 +614,13 @@ namespace AlgSimulation
             this.labelCenterLocationHelper.Size = new System.Drawing.Size(0, 12);
             this.labelCenterLocationHelper.TabIndex = 0;
             // 
-            // labelPanelLocatinHelper
+            // labelPanelLocationHelper
             // 
-            this.labelPanelLocatinHelper.AutoSize = true;
-            this.labelPanelLocatinHelper.Location = new System.Drawing.Point(0, 0);
-            this.labelPanelLocatinHelper.Name = "labelPanelLocatinHelper";
-            this.labelPanelLocatinHelper.Size = new System.Drawing.Size(0, 12);
-            this.labelPanelLocatinHelper.TabIndex = 0;
+            this.labelPanelLocationHelper.AutoSize = true;
+            this.labelPanelLocationHelper.Location = new System.Drawing.Point(0, 0);
+            this.labelPanelLocationHelper.Name = "labelPanelLocationHelper";
+            this.labelPanelLocationHelper.Size = new System.Drawing.Size(0, 12);
+            this.labelPanelLocationHelper.TabIndex = 0;
             // 
             // dataGridViewT
             // 

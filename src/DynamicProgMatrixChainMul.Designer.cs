@@ -32,7 +32,7 @@ namespace AlgSimulation
             this.buttonStart = new System.Windows.Forms.Button();
             this.dataGridViewM = new System.Windows.Forms.DataGridView();
             this.dataGridViewS = new System.Windows.Forms.DataGridView();
-            this.dataGridViewMatrtix = new System.Windows.Forms.DataGridView();
+            this.dataGridViewMatrix = new System.Windows.Forms.DataGridView();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -45,7 +45,7 @@ namespace AlgSimulation
             this.panelManip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewM)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewS)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMatrtix)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMatrix)).BeginInit();
             this.SuspendLayout();
             // 
             // richTextBoxAlgIntro
@@ -228,16 +228,16 @@ namespace AlgSimulation
             this.dataGridViewS.Size = new System.Drawing.Size(333, 211);
             this.dataGridViewS.TabIndex = 4;
             // 
-            // dataGridViewMatrtix
+            // dataGridViewMatrix
             // 
-            this.dataGridViewMatrtix.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-            this.dataGridViewMatrtix.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridViewMatrtix.Location = new System.Drawing.Point(450, 73);
-            this.dataGridViewMatrtix.Name = "dataGridViewMatrtix";
-            this.dataGridViewMatrtix.RowHeadersVisible = false;
-            this.dataGridViewMatrtix.RowTemplate.Height = 23;
-            this.dataGridViewMatrtix.Size = new System.Drawing.Size(490, 77);
-            this.dataGridViewMatrtix.TabIndex = 5;
+            this.dataGridViewMatrix.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.dataGridViewMatrix.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewMatrix.Location = new System.Drawing.Point(450, 73);
+            this.dataGridViewMatrix.Name = "dataGridViewMatrix";
+            this.dataGridViewMatrix.RowHeadersVisible = false;
+            this.dataGridViewMatrix.RowTemplate.Height = 23;
+            this.dataGridViewMatrix.Size = new System.Drawing.Size(490, 77);
+            this.dataGridViewMatrix.TabIndex = 5;
             // 
             // label1
             // 
@@ -330,7 +330,7 @@ namespace AlgSimulation
             this.Controls.Add(this.label4);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.dataGridViewMatrtix);
+            this.Controls.Add(this.dataGridViewMatrix);
             this.Controls.Add(this.dataGridViewS);
             this.Controls.Add(this.dataGridViewM);
             this.Controls.Add(this.panelManip);
@@ -347,7 +347,7 @@ namespace AlgSimulation
             this.panelManip.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewM)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewS)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMatrtix)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewMatrix)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -367,7 +367,7 @@ namespace AlgSimulation
         private System.Windows.Forms.Button buttonStart;
         private System.Windows.Forms.DataGridView dataGridViewM;
         private System.Windows.Forms.DataGridView dataGridViewS;
-        private System.Windows.Forms.DataGridView dataGridViewMatrtix;
+        private System.Windows.Forms.DataGridView dataGridViewMatrix;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;

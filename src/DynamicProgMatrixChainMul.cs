@@ -70,49 +70,49 @@ namespace AlgSimulation
             // The input grid uses three columns per matrix: rows, "×", columns. With 3 matrices
             // there are 9 columns. Only the "×" columns are read-only, so the learner can edit
             // sizes.
-            dataGridViewMatrtix.CancelEdit();
-            dataGridViewMatrtix.Columns.Clear();//从空表格开始
+            dataGridViewMatrix.CancelEdit();
+            dataGridViewMatrix.Columns.Clear();//从空表格开始
             for (int i = 0; i < MatrixNum * 3; i++)
             {
                 if (i % 3 == 1)
                 {
-                    int index = dataGridViewMatrtix.Columns.Add("Column" + i, "A" + (i / 3 + 1));
-                    dataGridViewMatrtix.Columns[index].ReadOnly = true;
-                    dataGridViewMatrtix.Columns[index].Width = 20;
-                    dataGridViewMatrtix.Columns[index].SortMode = DataGridViewColumnSortMode.NotSortable;
-                    dataGridViewMatrtix.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                    int index = dataGridViewMatrix.Columns.Add("Column" + i, "A" + (i / 3 + 1));
+                    dataGridViewMatrix.Columns[index].ReadOnly = true;
+                    dataGridViewMatrix.Columns[index].Width = 20;
+                    dataGridViewMatrix.Columns[index].SortMode = DataGridViewColumnSortMode.NotSortable;
+                    dataGridViewMatrix.Columns[index].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
-                    dataGridViewMatrtix.AllowUserToResizeColumns = false;
-                    dataGridViewMatrtix.AllowUserToResizeRows = false;
+                    dataGridViewMatrix.AllowUserToResizeColumns = false;
+                    dataGridViewMatrix.AllowUserToResizeRows = false;
                 }
                 else
                 {
-                    int index = dataGridViewMatrtix.Columns.Add("Column" + i, "");
-                    dataGridViewMatrtix.Columns[index].ReadOnly = false;
-                    dataGridViewMatrtix.Columns[index].Width = 20;
-                    dataGridViewMatrtix.Columns[index].SortMode = DataGridViewColumnSortMode.NotSortable;
+                    int index = dataGridViewMatrix.Columns.Add("Column" + i, "");
+                    dataGridViewMatrix.Columns[index].ReadOnly = false;
+                    dataGridViewMatrix.Columns[index].Width = 20;
+                    dataGridViewMatrix.Columns[index].SortMode = DataGridViewColumnSortMode.NotSortable;
 
-                    dataGridViewMatrtix.AllowUserToResizeColumns = false;
-                    dataGridViewMatrtix.AllowUserToResizeRows = false;
+                    dataGridViewMatrix.AllowUserToResizeColumns = false;
+                    dataGridViewMatrix.AllowUserToResizeRows = false;
                 }
             }
 
-            int row_index = dataGridViewMatrtix.Rows.Add();
+            int row_index = dataGridViewMatrix.Rows.Add();
             for (int i = 0; i < MatrixNum * 3; i++)
             {
                 // Column i with i % 3 == 0 shows p[i/3], the rows of matrix i/3+1. Column i % 3 ==
                 // 2 shows p[i/3+1], its columns. Neighbouring matrices show the shared size twice.
                 if (i % 3 == 0)
                 {
-                    dataGridViewMatrtix[i, row_index].Value = p[i / 3];
+                    dataGridViewMatrix[i, row_index].Value = p[i / 3];
                 }
                 if (i % 3 == 1)
                 {
-                    dataGridViewMatrtix[i, row_index].Value = "×";
+                    dataGridViewMatrix[i, row_index].Value = "×";
                 }
                 if (i % 3 == 2)
                 {
-                    dataGridViewMatrtix[i, row_index].Value = p[i / 3 + 1];
+                    dataGridViewMatrix[i, row_index].Value = p[i / 3 + 1];
                 }
             }
 
@@ -130,7 +130,7 @@ namespace AlgSimulation
             isGetMatrix = false;
             try
             {
-                if (dataGridViewMatrtix.Columns.Count == 0)
+                if (dataGridViewMatrix.Columns.Count == 0)
                 {
                     MessageBox.Show("亲，请先获取矩阵维数!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -142,8 +142,8 @@ namespace AlgSimulation
                 {
                     if (i % 3 == 2 && (i + 1) % 3 == 0)
                     {
-                        int p = int.Parse(dataGridViewMatrtix[i, 0].Value.ToString());
-                        int q = int.Parse(dataGridViewMatrtix[i + 1, 0].Value.ToString());
+                        int p = int.Parse(dataGridViewMatrix[i, 0].Value.ToString());
+                        int q = int.Parse(dataGridViewMatrix[i + 1, 0].Value.ToString());
                         if (p == q)
                             continue;
 
@@ -159,7 +159,7 @@ namespace AlgSimulation
                     int value;
                     if (i % 3 == 0)
                     {
-                        value = int.Parse(dataGridViewMatrtix[i, 0].Value.ToString());
+                        value = int.Parse(dataGridViewMatrix[i, 0].Value.ToString());
                         if (value < 1 || value >= 50)
                         {
                             MessageBox.Show("亲，矩阵维数过大或过小", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -169,7 +169,7 @@ namespace AlgSimulation
                     }
                     if (i % 3 == 2)
                     {
-                        value = int.Parse(dataGridViewMatrtix[i, 0].Value.ToString());
+                        value = int.Parse(dataGridViewMatrix[i, 0].Value.ToString());
                         if (value < 1 || value >= 50)
                         {
                             MessageBox.Show("亲，矩阵维数过大或过小", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -479,9 +479,9 @@ namespace AlgSimulation
             isGetMatrix = false;
             isRunning = false;
             isStepOver = false;
-            dataGridViewMatrtix.CancelEdit();//Mono的表格在单元格编辑时不能清除列
-            dataGridViewMatrtix.Columns.Clear();
-            dataGridViewMatrtix.Rows.Clear();
+            dataGridViewMatrix.CancelEdit();//Mono的表格在单元格编辑时不能清除列
+            dataGridViewMatrix.Columns.Clear();
+            dataGridViewMatrix.Rows.Clear();
             dataGridViewM.Columns.Clear();
             dataGridViewM.Rows.Clear();
             dataGridViewS.Columns.Clear();
@@ -500,7 +500,7 @@ namespace AlgSimulation
 
             ScrollBetweenIntroAndCodeHelper hel = new ScrollBetweenIntroAndCodeHelper(this.richTextBoxAlgIntro, this.panelScroll, this.listBoxCode, richTextBoxAlgIntro.Location.Y, this.listBoxCode.Location.Y + listBoxCode.Size.Height - 20);
 
-            ShowModuleMagnifierFormHelper showMagnifierFormHelper = new ShowModuleMagnifierFormHelper(new Control[] { richTextBoxAlgIntro, listBoxCode, listBoxProc, dataGridViewMatrtix, dataGridViewM, dataGridViewS });
+            ShowModuleMagnifierFormHelper showMagnifierFormHelper = new ShowModuleMagnifierFormHelper(new Control[] { richTextBoxAlgIntro, listBoxCode, listBoxProc, dataGridViewMatrix, dataGridViewM, dataGridViewS });
 
             // Closing the form goes through the same stop path, so a worker paused on the event
             // does not outlive the window.

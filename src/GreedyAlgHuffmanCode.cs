@@ -68,7 +68,7 @@ namespace AlgSimulation
         }
         #endregion
 
-        #region MyRegion
+        #region 内部类
 
         #region 哈夫曼树类
         /// <summary>
@@ -444,7 +444,7 @@ namespace AlgSimulation
             }
             // The trees are drawn once before sorting so the unsorted input is visible. The
             // following pause then waits for the user.
-            DrwaingTree();
+            DrawingTree();
             PauseAndNextStep();
 
             SetShowProcMsg("对字符编码频率排序!");
@@ -617,7 +617,7 @@ namespace AlgSimulation
         /// </summary>
         private void PauseAndNextStep()
         {
-            DrwaingTree();          
+            DrawingTree();          
 
             if (!isStepOver)
             {
@@ -642,7 +642,7 @@ namespace AlgSimulation
         /// <summary>
         /// 刷新丛做,绘制树
         /// </summary>
-        private void DrwaingTree()
+        private void DrawingTree()
         {
             Invoke(new Action(()=>
             {

@@ -117,9 +117,9 @@ namespace AlgSimulation
             int height = this.magnifierControl.Size.Height;
             lock (LockObject)
             {
-                using (System.Drawing.Graphics backgroundBack = System.Drawing.Graphics.FromImage(bufferImage))
+                using (System.Drawing.Graphics bufferGraphics = System.Drawing.Graphics.FromImage(bufferImage))
                 {
-                    ControlPaint.DrawBorder(backgroundBack, new Rectangle(0, 0, width, height), Color.Black, ButtonBorderStyle.Solid);//绘制控件边框
+                    ControlPaint.DrawBorder(bufferGraphics, new Rectangle(0, 0, width, height), Color.Black, ButtonBorderStyle.Solid);//绘制控件边框
                 }
                 Rectangle bound = this.ClientRectangle;
                 //绘制设备当前截屏图片到放大镜上

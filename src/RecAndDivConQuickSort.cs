@@ -401,15 +401,15 @@ namespace AlgSimulation
             string str = "亲，请正确填写元素个数!";
             try
             {
-                int iResId = int.Parse(textBoxSum.Text.ToString());
+                int count = int.Parse(textBoxSum.Text.ToString());
                 // 2 to 12 is the range shown next to the text box; 12 items fit the panel width at
                 // 40 pixels apart.
-                if (iResId < 2)
+                if (count < 2)
                 {
                     str = "亲，个数太少了!";
                     throw new Exception("个数太少!");
                 }
-                else if (iResId > 12)
+                else if (count > 12)
                 {
                     str = "亲，个数太多了!";
                     throw new Exception("个数太多");
@@ -419,9 +419,9 @@ namespace AlgSimulation
                 // unlocks it.
                 textBoxSum.Enabled = false;
                 Random random = new Random();
-                dataArray = new int[iResId];
+                dataArray = new int[count];
 
-                for (int i = 0; i < iResId; i++)
+                for (int i = 0; i < count; i++)
                     dataArray[i] = random.Next(10, 100);
 
                 // 设置表头和表格格式
@@ -494,17 +494,17 @@ namespace AlgSimulation
                 // The grid column i holds dataArray[i - 1]; column 0 is the row label.
                 for (int i = 1; i <= dataArray.Length; i++)
                 {
-                    int iResId = int.Parse(dataGridView[i, 0].Value.ToString());
+                    int value = int.Parse(dataGridView[i, 0].Value.ToString());
 
                     // Values must lie in 1 to 99 so each fits in its narrow cell and the drawn
                     // number stays readable.
-                    if (iResId < 1 || iResId >= 100)
+                    if (value < 1 || value >= 100)
                     {
                         MessageBox.Show("亲，数据过大或过小", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
 
-                    dataArray[i - 1] = iResId;
+                    dataArray[i - 1] = value;
                 }
 
                 isGetData = true;
@@ -645,9 +645,9 @@ namespace AlgSimulation
 
                 SetShowMsg("当前基准：" + x + string.Format("，交换元素:{0}<->{1}", a[i], a[j]));
                 //交换元素
-                int iResId = a[i];
+                int temp = a[i];
                 a[i] = a[j];
-                a[j] = iResId;
+                a[j] = temp;
 
                 //消除圆形标记
                 SetShowCircleIndex(-1);
@@ -773,9 +773,9 @@ namespace AlgSimulation
 
             for (int i = 0; i < dataArray.Length; i++)
             {
-                DataShowHelper dataShowHelper1 = new DataShowHelper(new Point(beginX, beginY), false, false, false);
+                DataShowHelper dataShowHelper = new DataShowHelper(new Point(beginX, beginY), false, false, false);
 
-                this.dataShowHelperList.Add(dataShowHelper1);
+                this.dataShowHelperList.Add(dataShowHelper);
 
                 // Items are placed 40 pixels apart starting at the helper label; 12 items span 440
                 // pixels of the 668-pixel panel.
@@ -803,54 +803,54 @@ namespace AlgSimulation
         {
             // Drawn into a bitmap first and then copied in one step to reduce flicker on each
             // Refresh.
-            Bitmap bitmap1 = new Bitmap(this.panel.Size.Width, this.panel.Size.Height);
-            Graphics graphics1 = Graphics.FromImage(bitmap1);
-            graphics1.Clear(Color.White);
-            int dataArrayIndexId = 0;
+            Bitmap bitmap = new Bitmap(this.panel.Size.Width, this.panel.Size.Height);
+            Graphics graphics = Graphics.FromImage(bitmap);
+            graphics.Clear(Color.White);
+            int dataIndex = 0;
 
-            foreach (DataShowHelper dataShowHelper1 in dataShowHelperList)
+            foreach (DataShowHelper dataShowHelper in dataShowHelperList)
             {
                 // The marker square has side r·√2, the square inscribed in the circle of radius r.
                 // With r = 23, iGap = 33 and iHalfGap = 16.
-                double dbGap = Math.Sqrt(2) * dataShowHelper1.CircleRadius;
+                double dbGap = Math.Sqrt(2) * dataShowHelper.CircleRadius;
                 int iGap = Convert.ToInt32(dbGap);
                 int iHalfGap = Convert.ToInt32(dbGap / 2);
 
-                Point point1 = dataShowHelper1.CenterLocation;
-                if (dataShowHelper1.isShowSquare)
+                Point center = dataShowHelper.CenterLocation;
+                if (dataShowHelper.isShowSquare)
                 {
-                    Rectangle rectangle = new Rectangle(point1.X - (int)iHalfGap, point1.Y - (int)iHalfGap, (int)iGap, (int)(iGap));
-                    graphics1.DrawRectangle(new Pen(dataShowHelper1.SquareColor), rectangle);
+                    Rectangle rectangle = new Rectangle(center.X - (int)iHalfGap, center.Y - (int)iHalfGap, (int)iGap, (int)(iGap));
+                    graphics.DrawRectangle(new Pen(dataShowHelper.SquareColor), rectangle);
                 }
 
-                if (dataShowHelper1.isShowCircle)
+                if (dataShowHelper.isShowCircle)
                 {
-                    Rectangle rectangle = new Rectangle(point1.X - (int)iHalfGap, point1.Y - (int)iHalfGap, (int)iGap, (int)(iGap));
-                    graphics1.DrawEllipse(new Pen(dataShowHelper1.CircleColor), rectangle);
+                    Rectangle rectangle = new Rectangle(center.X - (int)iHalfGap, center.Y - (int)iHalfGap, (int)iGap, (int)(iGap));
+                    graphics.DrawEllipse(new Pen(dataShowHelper.CircleColor), rectangle);
                 }
 
-                if (dataShowHelper1.isShowArrowHead)
+                if (dataShowHelper.isShowArrowHead)
                 {
                     //计算箭头的位置
-                    Point p = new Point(point1.X, point1.Y + dataShowHelper1.CircleRadius);
+                    Point p = new Point(center.X, center.Y + dataShowHelper.CircleRadius);
 
                     //绘制外画线
-                    graphics1.DrawLine(new Pen(dataShowHelper1.ArrowHeadColor), p, new Point(p.X, p.Y + dataShowHelper1.CircleRadius));
+                    graphics.DrawLine(new Pen(dataShowHelper.ArrowHeadColor), p, new Point(p.X, p.Y + dataShowHelper.CircleRadius));
 
                     //左边的线
-                    graphics1.DrawLine(new Pen(dataShowHelper1.ArrowHeadColor), p, new Point(p.X - 10, p.Y + 10));
+                    graphics.DrawLine(new Pen(dataShowHelper.ArrowHeadColor), p, new Point(p.X - 10, p.Y + 10));
                     //右边的线
-                    graphics1.DrawLine(new Pen(dataShowHelper1.ArrowHeadColor), p, new Point(p.X + 10, p.Y + 10));
+                    graphics.DrawLine(new Pen(dataShowHelper.ArrowHeadColor), p, new Point(p.X + 10, p.Y + 10));
                 }
 
                 // Draws from dataArray by list position, so dataShowHelperList must hold exactly
                 // one entry per element of dataArray.
-                graphics1.DrawString(dataArray[dataArrayIndexId++].ToString(),
-                    new Font("Verdana", 16), new SolidBrush(Color.Red), point1.X - iHalfGap, point1.Y - iHalfGap);
+                graphics.DrawString(dataArray[dataIndex++].ToString(),
+                    new Font("Verdana", 16), new SolidBrush(Color.Red), center.X - iHalfGap, center.Y - iHalfGap);
             }
-            e.Graphics.DrawImage(bitmap1, 0, 0);
-            graphics1.Dispose();
-            bitmap1.Dispose();
+            e.Graphics.DrawImage(bitmap, 0, 0);
+            graphics.Dispose();
+            bitmap.Dispose();
             GC.Collect();
 
         }

@@ -92,10 +92,10 @@ namespace AlgSimulation
                 //根据screenImage图片的大小截选对应的屏幕高清截屏**2016-05-21
                 lock (LockObject)
                 {
-                    using (Graphics image = Graphics.FromImage(screenImage))
+                    using (Graphics screenGraphics = Graphics.FromImage(screenImage))
                     {
                         //复制图片
-                        image.CopyFromScreen(selectedMagnifierArea.Location.X, selectedMagnifierArea.Location.Y, 0, 0
+                        screenGraphics.CopyFromScreen(selectedMagnifierArea.Location.X, selectedMagnifierArea.Location.Y, 0, 0
                         , new Size(screenImage.Width, screenImage.Height));
                     }
                 }
@@ -118,15 +118,15 @@ namespace AlgSimulation
                 {
                     bufferImage = new Bitmap(width, height);
                 }
-                using (Graphics backgroundBack = Graphics.FromImage(bufferImage))
+                using (Graphics bufferGraphics = Graphics.FromImage(bufferImage))
                 {
-                    backgroundBack.Clear(Color.Transparent);
+                    bufferGraphics.Clear(Color.Transparent);
                     Rectangle bound = new Rectangle(0, 0, width, height);
                     lock (LockObject)
                     {
-                        backgroundBack.DrawImage(screenImage, bound, 0, 0, screenImage.Width, screenImage.Height, GraphicsUnit.Pixel);
+                        bufferGraphics.DrawImage(screenImage, bound, 0, 0, screenImage.Width, screenImage.Height, GraphicsUnit.Pixel);
                     }
-                    ControlPaint.DrawBorder(backgroundBack, new Rectangle(0, 0, width, height), Color.Black, ButtonBorderStyle.Solid);//绘制缓冲图片边框
+                    ControlPaint.DrawBorder(bufferGraphics, new Rectangle(0, 0, width, height), Color.Black, ButtonBorderStyle.Solid);//绘制缓冲图片边框
                     Rectangle bound1 = this.ClientRectangle;
                     // Drawing the area-sized buffer over the client rectangle enlarges it to the
                     // window size.

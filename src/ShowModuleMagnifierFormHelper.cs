@@ -52,7 +52,7 @@ namespace AlgSimulation
         /// <summary>
         /// 构造函数
         /// </summary>
-        public ShowModuleMagnifierFormHelper(params Control[] controlArrary)
+        public ShowModuleMagnifierFormHelper(params Control[] controlArray)
         {
             // One open item and one close item are shared by every registered control;
             // rightClickControl tells their handlers which control was clicked.
@@ -97,7 +97,7 @@ namespace AlgSimulation
             rightClickContextMenuStrip = new ContextMenuStrip();
             rightClickContextMenuStrip.Items.AddRange(new ToolStripItem[] { openToolStripMenuItem, closeToolStripMenuItem });
             controlMagnifierFormPairList = new List<ControlMagnifierFormPair>();
-            foreach (Control control in controlArrary)
+            foreach (Control control in controlArray)
             {
                 controlMagnifierFormPairList.Add(new ControlMagnifierFormPair(control, null, false));
 

@@ -34,7 +34,7 @@ namespace AlgSimulation.Tests
             DynamicProgMatrixChainMul form = Open<DynamicProgMatrixChainMul>();
             Type(form, "textBoxMatrixNum", "3");
             Click(form, "buttonGetData");
-            Fill(form, "dataGridViewMatrtix", 0, 0, "10", "×", "20", "20", "×", "5", "5", "×", "30");
+            Fill(form, "dataGridViewMatrix", 0, 0, "10", "×", "20", "20", "×", "5", "5", "×", "30");
             Assert.Empty(RunOnUiThreadOnly(form));
             Assert.Equal(new[] { "1000", "3000", "2500" }, new[] { Cell(form, "dataGridViewM", 2, 1), Cell(form, "dataGridViewM", 3, 2), Cell(form, "dataGridViewM", 3, 1) });
             Assert.Equal(new[] { "1", "2", "2" }, new[] { Cell(form, "dataGridViewS", 2, 1), Cell(form, "dataGridViewS", 3, 2), Cell(form, "dataGridViewS", 3, 1) });
@@ -54,12 +54,12 @@ namespace AlgSimulation.Tests
             Assert.Equal(new[] { "亲!个数太多!" }, Click(form, "buttonGetData"));
             Type(form, "textBoxMatrixNum", "2");
             Click(form, "buttonGetData");
-            Fill(form, "dataGridViewMatrtix", 0, 2, "20", "21");
+            Fill(form, "dataGridViewMatrix", 0, 2, "20", "21");
             Assert.Equal(new[] { "亲，矩阵不可乘!" }, Click(form, "buttonStart"));
-            Fill(form, "dataGridViewMatrtix", 0, 2, "50", "50");
+            Fill(form, "dataGridViewMatrix", 0, 2, "50", "50");
             Assert.Equal(new[] { "亲，矩阵维数过大或过小" }, Click(form, "buttonStart"));
             Assert.Empty(Click(form, "buttonGetData"));
-            Assert.Equal(6, Get<DataGridView>(form, "dataGridViewMatrtix").Columns.Count);
+            Assert.Equal(6, Get<DataGridView>(form, "dataGridViewMatrix").Columns.Count);
             Pump(100);
         }
 
