@@ -268,9 +268,7 @@ namespace AlgSimulation
                 g.Dispose();
                 DrawBitmap = bitmap;
             }
-            bitmap = DrawBitmap.Clone() as Bitmap;
-            e.Graphics.DrawImage(bitmap, 0, 0);
-            bitmap.Dispose();
+            e.Graphics.DrawImage(DrawBitmap, 0, 0);
         }
 
         private void panelBGC_MouseMove(object sender, MouseEventArgs e)

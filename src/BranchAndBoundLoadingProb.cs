@@ -158,10 +158,9 @@ namespace AlgSimulation
         public BST<Node> MakeTree(int[] w)
         {
             BST<Node> t = new BST<Node>();
-            BST<Node> tree = t;
             // The root has load 0 and takes the first name; BaseNameChar must be reset to 'A'
             // before each build so names match across runs.
-            tree.Insert(new Node(BaseNameChar++, 0));
+            t.Insert(new Node(BaseNameChar++, 0));
             if (BaseNameChar == ('Z' + 1))
                 BaseNameChar = 'a';
             MakeTreeAux(t, w, 1);

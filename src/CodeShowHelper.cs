@@ -29,11 +29,11 @@ namespace AlgSimulation
             // indented text.
             ItemToString = ItemToString.Replace("\t", "        ");//八个空格替代制表符
             int index = 0;
-            RectangleF ReF = (RectangleF)e.Bounds;
+            RectangleF ReF = e.Bounds;
             PointF location = ReF.Location;
             SizeF size = ReF.Size;
             int lastKeyWordLocation = 0;
-            int lastLenth = 0;
+            int lastLength = 0;
             float width = 0;
 
             while (index < ItemToString.Length)
@@ -45,19 +45,19 @@ namespace AlgSimulation
                 {
                     if (lastKeyWordLocation < index)
                     {
-                        lastLenth = index - lastKeyWordLocation;
+                        lastLength = index - lastKeyWordLocation;
                         // Text width is estimated at 6.1 pixels per character, not measured; e.g.
                         // 10 characters advance 61 pixels.
-                        width = lastLenth * 6.1f;
+                        width = lastLength * 6.1f;
                         // The extra 8 pixels keep the last glyph from being clipped; the next
                         // segment still starts only width further on.
                         ReF = new RectangleF(location, new SizeF(width+8, size.Height));
-                        e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLenth), e.Font, Brushes.Black, ReF);
+                        e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLength), e.Font, Brushes.Black, ReF);
                         location = new PointF(location.X + width, location.Y);
                     }
                     // The comment gets all remaining row width because nothing is drawn after it.
                     width = e.Bounds.Size.Width - (location.X - e.Bounds.Location.X);
-                    ReF = new RectangleF(new PointF(location.X, location.Y), new SizeF(width, size.Height));
+                    ReF = new RectangleF(location, new SizeF(width, size.Height));
                     e.Graphics.DrawString(ItemToString.Substring(index), e.Font, Brushes.Green, ReF);
                     return;
                 }
@@ -86,20 +86,20 @@ namespace AlgSimulation
                 {
                     if (lastKeyWordLocation < index)
                     {
-                        lastLenth = index - lastKeyWordLocation;
-                        width = lastLenth * 6.1f;
+                        lastLength = index - lastKeyWordLocation;
+                        width = lastLength * 6.1f;
                         ReF = new RectangleF(location, new SizeF(width+8, size.Height));
-                        e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLenth), e.Font, Brushes.Black, ReF);
+                        e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLength), e.Font, Brushes.Black, ReF);
                         location = new PointF(location.X + width, location.Y);
                     }
                     // Pending black text has just been flushed, so lastKeyWordLocation now marks
                     // the start of the keyword.
                     lastKeyWordLocation = index;//更新后一个关键字的索引
                     index += keyWordLength;
-                    lastLenth = keyWordLength;
-                    width = lastLenth * 6.1f;
+                    lastLength = keyWordLength;
+                    width = lastLength * 6.1f;
                     ReF = new RectangleF(location, new SizeF(width+8, size.Height));
-                    e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLenth), e.Font, Brushes.Blue, ReF);
+                    e.Graphics.DrawString(ItemToString.Substring(lastKeyWordLocation, lastLength), e.Font, Brushes.Blue, ReF);
                     location = new PointF(location.X + width, location.Y);
                     // After this, lastKeyWordLocation points just past the keyword, where the next
                     // black run begins.

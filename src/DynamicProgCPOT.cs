@@ -87,7 +87,7 @@ namespace AlgSimulation
         {
             List<Point> VertexPointList = new List<Point>();
             int r = 80;//半径
-            Point center = new Point(labelCenterLocationHelper.Location.X, labelCenterLocationHelper.Location.Y);
+            Point center = labelCenterLocationHelper.Location;
             // Integer division: for 7 vertices the step is 51 degrees, so the last gap is 54
             // degrees instead of an even split.
             int angle = 360 / VertexNum;
@@ -237,7 +237,7 @@ namespace AlgSimulation
                         // Splitting at k gives triangle (i-1, k, j) plus the two sides t[i][k] and
                         // t[k+1][j]; when k + 1 == j that second term is the zero diagonal
                         // t[j][j].
-                        int u = t[i, k] + t[k + 1, j] + weight(i - 1, k, j); ;
+                        int u = t[i, k] + t[k + 1, j] + weight(i - 1, k, j);
                         SetShowProcMsg("u = t[" + i + "][" + k + "] + t[" + (k + 1) + "][" + j + "] + weight(" + (i - 1) + "," + k + "," + j + ") = " + u);
                         HightLightShowSingleLineCode(15);
                         // Strict less-than keeps the smallest k among equal costs, so s[i][j]
@@ -268,11 +268,10 @@ namespace AlgSimulation
             Point v1 = VertexPointList[index1];
             Point v2 = VertexPointList[index2];
             Point v3 = VertexPointList[index3];
-            double len1 = Math.Sqrt(Math.Pow((v1.X - v2.X)*1, 2) + Math.Pow((v1.Y - v2.Y)*1, 2));
-            double len2 = Math.Sqrt(Math.Pow((v1.X - v3.X)*1, 2) + Math.Pow((v1.Y - v3.Y)*1, 2));
-            double len3 = Math.Sqrt(Math.Pow((v3.X - v2.X)*1, 2) + Math.Pow((v3.Y - v2.Y)*1, 2));
-            int weight = Convert.ToInt32(len3 + len2 + len1);
-            return weight;
+            double len1 = Math.Sqrt(Math.Pow(v1.X - v2.X, 2) + Math.Pow(v1.Y - v2.Y, 2));
+            double len2 = Math.Sqrt(Math.Pow(v1.X - v3.X, 2) + Math.Pow(v1.Y - v3.Y, 2));
+            double len3 = Math.Sqrt(Math.Pow(v3.X - v2.X, 2) + Math.Pow(v3.Y - v2.Y, 2));
+            return Convert.ToInt32(len3 + len2 + len1);
         }
         /// <summary>
         /// The range i..j stands for the polygon v(i-1)..v(j): records the triangle (i-1, s[i][j],
@@ -401,7 +400,7 @@ namespace AlgSimulation
             for (int i = 0; i < VertexNum; i++)
             {
                 g.FillRectangle(new SolidBrush(Color.Red), VertexPointList[i].X, VertexPointList[i].Y, 2, 2);
-                Point point = new Point(VertexPointList[i].X, VertexPointList[i].Y);
+                Point point = VertexPointList[i];
                 // Labels for vertices left of or above the centre are shifted 20 pixels up or left
                 // so they sit outside the polygon.
                 int tmpx = point.X - labelCenterLocationHelper.Location.X > 0 ? 0 : -20;

@@ -530,8 +530,7 @@ namespace AlgSimulation
             BST<Node> newTreeRoot = new BST<Node>();
             newTreeRoot.Insert(new Node(newTreeValue, false));
             newTreeRoot.MergeTwoTree(t1.BinTree, t2.BinTree);
-            Tree newMergeTree = new Tree(newTreeValue, newTreeRoot);
-            return newMergeTree;
+            return new Tree(newTreeValue, newTreeRoot);
         }
         /// <summary>
         /// 显示编码结果
@@ -708,16 +707,16 @@ namespace AlgSimulation
             //绘图使用双缓存,防止闪烁
             Bitmap bitmap = new Bitmap(panel.Size.Width, panel.Size.Height);
             // The frame is drawn on an off-screen bitmap and copied to the panel in one step.
-            Graphics g = Graphics.FromImage((Image)bitmap);
+            Graphics g = Graphics.FromImage(bitmap);
             g.Clear(Color.White);
             for (int i = 0; i < this.treeList.Count; i++)
             {
                 // treeList and treeLocationList are read with the same index, so the location list
                 // must be at least as long as the tree list.
-                BST<Node> tree = this.treeList[i].BinTree; ;
+                BST<Node> tree = this.treeList[i].BinTree;
                 tree.DrawingTree2_GreedyAlgHuffmanCode(ref g, this.treeLocationList[i]);
             }
-            e.Graphics.DrawImage((Image)bitmap, 0, 0);
+            e.Graphics.DrawImage(bitmap, 0, 0);
             g.Dispose();
             bitmap.Dispose();
             GC.Collect();

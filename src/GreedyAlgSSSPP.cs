@@ -77,7 +77,7 @@ namespace AlgSimulation
 
             // The hidden label marks the centre of the drawing panel, so moving it in the designer
             // moves the whole graph.
-            Point centralPoint = new Point(labelPanelCenterLocationHelper.Location.X, labelPanelCenterLocationHelper.Location.Y);
+            Point centralPoint = labelPanelCenterLocationHelper.Location;
             // Integer division gives the angle step. For 7 vertices it is 51 degrees, so the
             // circle is not closed evenly. For 8 it is 45 degrees.
             int degree = 360 / VertexNum;
@@ -505,7 +505,6 @@ namespace AlgSimulation
                         Point EndPoint = vertexList[j].Location;
 
                         int r = Vertex.Radius;
-                        double PI = 3.141592502593994;
 
                         double line_dist = Math.Sqrt(Math.Pow(Math.Abs(StartPoint.X - EndPoint.X) * 1.0, 2) + Math.Pow(Math.Abs(StartPoint.Y - EndPoint.Y) * 1.0, 2));
 

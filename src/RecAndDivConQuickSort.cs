@@ -401,7 +401,7 @@ namespace AlgSimulation
             string str = "亲，请正确填写元素个数!";
             try
             {
-                int count = int.Parse(textBoxSum.Text.ToString());
+                int count = int.Parse(textBoxSum.Text);
                 // 2 to 12 is the range shown next to the text box; 12 items fit the panel width at
                 // 40 pixels apart.
                 if (count < 2)
@@ -634,7 +634,7 @@ namespace AlgSimulation
 
                 PauseSorting();
 
-                SetShowMsg("当前基准：" + x + string.Format("，开始交换元素"));
+                SetShowMsg("当前基准：" + x + "，开始交换元素");
                 //消除箭头
                 SetShowArrowHeadIndex(-1);
 
@@ -819,13 +819,13 @@ namespace AlgSimulation
                 Point center = dataShowHelper.CenterLocation;
                 if (dataShowHelper.isShowSquare)
                 {
-                    Rectangle rectangle = new Rectangle(center.X - (int)iHalfGap, center.Y - (int)iHalfGap, (int)iGap, (int)(iGap));
+                    Rectangle rectangle = new Rectangle(center.X - iHalfGap, center.Y - iHalfGap, iGap, iGap);
                     graphics.DrawRectangle(new Pen(dataShowHelper.SquareColor), rectangle);
                 }
 
                 if (dataShowHelper.isShowCircle)
                 {
-                    Rectangle rectangle = new Rectangle(center.X - (int)iHalfGap, center.Y - (int)iHalfGap, (int)iGap, (int)(iGap));
+                    Rectangle rectangle = new Rectangle(center.X - iHalfGap, center.Y - iHalfGap, iGap, iGap);
                     graphics.DrawEllipse(new Pen(dataShowHelper.CircleColor), rectangle);
                 }
 

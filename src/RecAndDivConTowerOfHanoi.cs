@@ -54,7 +54,7 @@ namespace AlgSimulation
                     thread.Abort();
                 } 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
             
@@ -98,8 +98,7 @@ namespace AlgSimulation
             }
             catch (Exception ex)
             {
-                string ss = ex.Message;
-                LogRecordHelper.WriteLog(ss);
+                LogRecordHelper.WriteLog(ex.Message);
                 MessageBox.Show(msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
@@ -127,8 +126,7 @@ namespace AlgSimulation
             }
             catch(Exception ex)
             {
-                string ss = ex.Message;
-                LogRecordHelper.WriteLog(ss);
+                LogRecordHelper.WriteLog(ex.Message);
                 MessageBox.Show("亲，程序运行出现错误!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             
@@ -175,7 +173,7 @@ namespace AlgSimulation
             {
                 thread.Abort();
             }
-            catch(Exception ex)
+            catch(Exception)
             {
                 
             }
@@ -290,7 +288,7 @@ namespace AlgSimulation
                     this.panel.Refresh();
                 }));
             }
-            catch (Exception e)
+            catch (Exception)
             {
 
             }

@@ -73,7 +73,7 @@ namespace AlgSimulation
                     magnifierForm.magnifierControl = rightClickControl;
                     magnifierForm.Show();
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                 }
             });
@@ -89,7 +89,7 @@ namespace AlgSimulation
                     pair.isShowMagnifierForm = false;
                     pair.magnifierForm.Close();
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                 }
             });
@@ -120,7 +120,7 @@ namespace AlgSimulation
                             (sender as Control).ContextMenuStrip = rightClickContextMenuStrip;
                         }
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
                     }
                 });
