@@ -91,14 +91,13 @@ namespace AlgSimulation
             // Integer division: for 7 vertices the step is 51 degrees, so the last gap is 54
             // degrees instead of an even split.
             int angle = 360 / VertexNum;
-            double w = 3.141592502593994;
             Random r1 = new Random();
             for (int i = 0; i < VertexNum; i++)
             {
                 // Angle measured from the top, clockwise; sine gives x and cosine gives y, and y
                 // is negated below because screen y grows downward.
-                double x = Math.Sin((angle * i) / 180d * w);
-                double y = Math.Cos((angle * i) / 180d * w);
+                double x = Math.Sin((angle * i) / 180d * Math.PI);
+                double y = Math.Cos((angle * i) / 180d * Math.PI);
 
                 // Each coordinate gets its own random extra radius of 0 to 29 pixels, so vertices
                 // lie between 80 and about 110 pixels from the centre.

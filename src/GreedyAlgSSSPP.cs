@@ -81,7 +81,6 @@ namespace AlgSimulation
             // Integer division gives the angle step. For 7 vertices it is 51 degrees, so the
             // circle is not closed evenly. For 8 it is 45 degrees.
             int degree = 360 / VertexNum;
-            double PI = 3.141592502593994;
             vertexList.Clear();
             int i = 0;
             for (; i < VertexNum; i++)
@@ -89,8 +88,8 @@ namespace AlgSimulation
                 // Vertex i sits at angle degree*i, measured clockwise from the top of the circle.
                 // x uses sin and y subtracts cos because screen y grows downward. With 8 vertices,
                 // Radius 110 and centre (166,137), vertex 1 lands at (244,59).
-                double sin_jiaodu = Math.Sin((degree * i) / 180.0 * PI);
-                double cos_jiaodu = Math.Cos((degree * i) / 180.0 * PI);
+                double sin_jiaodu = Math.Sin((degree * i) / 180.0 * Math.PI);
+                double cos_jiaodu = Math.Cos((degree * i) / 180.0 * Math.PI);
                 int x = centralPoint.X + Convert.ToInt32(sin_jiaodu * Radius);
                 int y = centralPoint.Y - Convert.ToInt32(cos_jiaodu * Radius);
                 vertexList.Add(new Vertex(i,new Point(x, y)));

@@ -89,7 +89,7 @@ namespace AlgSimulation
                             System.Runtime.InteropServices.HandleRef controlScreenImageHandle = new System.Runtime.InteropServices.HandleRef(null, controlScreenImage.GetHdc());
                             System.Runtime.InteropServices.HandleRef bufferGraphicsHandle = new System.Runtime.InteropServices.HandleRef(null, bufferGraphics.GetHdc());
                             //将控件当前截屏传入bufferimage**2016-05-21
-                            BitBlt(bufferGraphicsHandle, 0, 0, width, height, controlScreenImageHandle, 0, 0, 13369376);
+                            BitBlt(bufferGraphicsHandle, 0, 0, width, height, controlScreenImageHandle, 0, 0, (int)CopyPixelOperation.SourceCopy);
                             // Each GetHdc must be paired with ReleaseHdc before its Graphics is
                             // disposed.
                             controlScreenImage.ReleaseHdc();
