@@ -195,7 +195,7 @@ namespace AlgSimulation
         /// This adds one table row per outer iteration: the step number, the members of S as
         /// "{a,b}", the chosen u, and each non-source dist, with int.MaxValue shown as ∞.
         /// </summary>
-        private void updataDist(bool[] setS, int[] dist,string u)
+        private void updateDist(bool[] setS, int[] dist,string u)
         {
             this.Invoke(new Action(() =>
                 {
@@ -364,7 +364,7 @@ namespace AlgSimulation
 
                 SetShowProcMsg("更新dist");
                 // The table row is written only after the whole relaxation pass for this u.
-                updataDist(s, dist, u.ToString());
+                updateDist(s, dist, u.ToString());
             }
             HightLightShowSingleLineCode(0);
         }

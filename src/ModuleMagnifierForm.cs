@@ -82,17 +82,17 @@ namespace AlgSimulation
                 {
                     bufferImage.Dispose();
                     bufferImage = new Bitmap(width, height);
-                    using (Graphics controlScreenImage = magnifierControl.CreateGraphics())
+                    using (Graphics controlGraphics = magnifierControl.CreateGraphics())
                     {
                         using (Graphics bufferGraphics = Graphics.FromImage(bufferImage))
                         {
-                            System.Runtime.InteropServices.HandleRef controlScreenImageHandle = new System.Runtime.InteropServices.HandleRef(null, controlScreenImage.GetHdc());
+                            System.Runtime.InteropServices.HandleRef controlGraphicsHandle = new System.Runtime.InteropServices.HandleRef(null, controlGraphics.GetHdc());
                             System.Runtime.InteropServices.HandleRef bufferGraphicsHandle = new System.Runtime.InteropServices.HandleRef(null, bufferGraphics.GetHdc());
                             //将控件当前截屏传入bufferimage**2016-05-21
-                            BitBlt(bufferGraphicsHandle, 0, 0, width, height, controlScreenImageHandle, 0, 0, (int)CopyPixelOperation.SourceCopy);
+                            BitBlt(bufferGraphicsHandle, 0, 0, width, height, controlGraphicsHandle, 0, 0, (int)CopyPixelOperation.SourceCopy);
                             // Each GetHdc must be paired with ReleaseHdc before its Graphics is
                             // disposed.
-                            controlScreenImage.ReleaseHdc();
+                            controlGraphics.ReleaseHdc();
                             bufferGraphics.ReleaseHdc();
                         }
                     }

@@ -415,15 +415,15 @@ namespace AlgSimulation
                 // Each circle is drawn in a square of side sqrt(2) * 23 ≈ 32.5, which rounds to
                 // 33, centered with an offset of 16.
                 double frame = Math.Sqrt(2) * element.circleRadius;
-                int radius = Convert.ToInt32(frame);
-                int xy = Convert.ToInt32(frame / 2);
-                Rectangle recf = new Rectangle(element.centerLocation.X - xy,
-                                                element.centerLocation.Y - xy, radius, radius);
+                int side = Convert.ToInt32(frame);
+                int halfSide = Convert.ToInt32(frame / 2);
+                Rectangle recf = new Rectangle(element.centerLocation.X - halfSide,
+                                                element.centerLocation.Y - halfSide, side, side);
                 bufferGraphics.DrawEllipse(new Pen(element.circleColor), recf);
 
                 bufferGraphics.DrawString(element.num.ToString(), new Font("Verdana", 15), 
                                             new SolidBrush(element.numColor), 
-                                            element.centerLocation.X - xy, element.centerLocation.Y - xy);
+                                            element.centerLocation.X - halfSide, element.centerLocation.Y - halfSide);
 
                 //     head
                 if (this.arrowHead.isDisplay)

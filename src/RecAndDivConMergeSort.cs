@@ -663,8 +663,8 @@ namespace AlgSimulation
                 if (e1.isShowUnderLine)
                 {
                     Point startPoint = new Point(tmpLocation.X - circleSideLenHalf, tmpLocation.Y + circleSideLenHalf);
-                    Point endPoiont = new Point(tmpLocation.X + circleSideLenHalf, tmpLocation.Y + circleSideLenHalf);
-                    graphics.DrawLine(new Pen(e1.UnderLineColor), startPoint, endPoiont);
+                    Point endPoint = new Point(tmpLocation.X + circleSideLenHalf, tmpLocation.Y + circleSideLenHalf);
+                    graphics.DrawLine(new Pen(e1.UnderLineColor), startPoint, endPoint);
                 }
                 //绘制序号
                 graphics.DrawString(tmpIndex.ToString(), new Font("Verdana", 16), new SolidBrush(Color.Red),
