@@ -57,23 +57,23 @@ namespace AlgSimulation
         /// DrawingTreeAux1.
         /// </summary>
         private int middleHeight = 25;  //树中间空白高度
-        private int BaseSpaceLenth = 30;  //树根结点的二子结点之间的距离
+        private int BaseSpaceLength = 30;  //树根结点的二子结点之间的距离
         /// <summary>
         /// Added to h * 8 and then divided by 180 before Math.Sin and Math.Cos, which take radians.
         /// </summary>
         private int BaseAngle = 120; 
 
         //供Branch And Bound Loading Problem画树使用
-        private int BaseSpaceLenthForBranchAndBoundLoadingProb = 30;
+        private int BaseSpaceLengthForBranchAndBoundLoadingProb = 30;
         private int BaseAngleForBranchAndBoundLoadingProb = 20;
 
         //供Branch And Bound 0/1Knapsack Problem画树使用
-        private int BaseSpaceLenth_BranchAndBound0And1KProb = 30;
+        private int BaseSpaceLength_BranchAndBound0And1KProb = 30;
         private int BaseAngle_BranchAndBound0And1KProb = 40;
         /// <summary>
         /// Knapsack edge length grows with the square of h: 30 + h*h*10.
         /// </summary>
-        private int BaseSpaceLenth_Adder = 10; //结点长度增加量
+        private int BaseSpaceLength_Adder = 10; //结点长度增加量
         /// <summary>
         /// Knapsack angle value grows linearly: 40 + h*35.
         /// </summary>
@@ -917,7 +917,7 @@ namespace AlgSimulation
                     int h = this.heightAux(subtreeRoot) - 1;
 
                     //根据高度值调整分支长度与角度
-                    int BranchLength = BaseSpaceLenth + h * 12;
+                    int BranchLength = BaseSpaceLength + h * 12;
                     int Angle = BaseAngle + h * 8;
 
                     //画根节点
@@ -1029,7 +1029,7 @@ namespace AlgSimulation
                     int h = this.heightAux(subtreeRoot) - 1;
 
                     //根据高度值调整分支长度与角度
-                    int BranchLength = BaseSpaceLenthForBranchAndBoundLoadingProb + h * h * 12;
+                    int BranchLength = BaseSpaceLengthForBranchAndBoundLoadingProb + h * h * 12;
                     // Example: h = 1 gives BranchLength 42 and Angle 75. 75/180 ≈ 0.417, so the
                     // child sits 17 px aside and 38 px down.
                     int Angle = BaseAngleForBranchAndBoundLoadingProb + h * 55;
@@ -1158,7 +1158,7 @@ namespace AlgSimulation
                     int h = this.heightAux(subtreeRoot) - 1;
 
                     //根据高度值调整分支长度与角度
-                    int BranchLength = BaseSpaceLenth_BranchAndBound0And1KProb + h * h * BaseSpaceLenth_Adder;
+                    int BranchLength = BaseSpaceLength_BranchAndBound0And1KProb + h * h * BaseSpaceLength_Adder;
                     int Angle = BaseAngle_BranchAndBound0And1KProb + h * BaseAngle_Adder;
 
                     //画根节点

@@ -433,7 +433,7 @@ namespace AlgSimulation
             PauseAndNextStep();
         }
     
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             this.Invoke((Action)(() =>
             {

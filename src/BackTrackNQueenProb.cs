@@ -322,7 +322,7 @@ namespace AlgSimulation
 
 
         //高亮显示对应行的代码
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             this.Invoke(new Action(() =>    //Invoke等待执行完毕
             {

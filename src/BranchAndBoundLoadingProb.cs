@@ -492,7 +492,7 @@ namespace AlgSimulation
         /// 高亮显示当前执行的代码行
         /// </summary>
         /// <param name="index">索引</param>
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             this.Invoke(new Action(() =>
             {

@@ -251,7 +251,7 @@ namespace AlgSimulation
                 SetShowProcMsg("开始求解n元结果向量");
                 Traceback(m, w, KnapsackVolume, ItemNum, ref result);
                 SetShowProcMsg("n元结果向量求解结束!");
-                HightLightShowSingleLineCode(0);
+                HighLightShowSingleLineCode(0);
                 // The result row is added on the UI thread after Traceback has filled
                 // result[1..n].
                 this.Invoke(new Action(() =>
@@ -280,8 +280,8 @@ namespace AlgSimulation
 
         private void Knapsack(int[] v, int[] w, int c, int n, ref int[,] m)
         {
-            HightLightShowSingleLineCode(1);
-            HightLightShowSingleLineCode(4);
+            HighLightShowSingleLineCode(1);
+            HighLightShowSingleLineCode(4);
             // Capacities 0..w[n]-1 cannot hold item n. With w[n]=3 and c=5, jmax=2, so m[n,0..2]=0
             // and m[n,3..5]=v[n]. Min with c covers items heavier than the bag.
             int jmax1 = Math.Min(w[n] - 1, c);
@@ -289,8 +289,8 @@ namespace AlgSimulation
             // 1) 仅可选物品n时物品的最优值数组
             for (int j = 0; j <= jmax1; j++)
             {// 背包容量小于物品重量时
-                HightLightShowSingleLineCode(5);
-                HightLightShowSingleLineCode(6);
+                HighLightShowSingleLineCode(5);
+                HighLightShowSingleLineCode(6);
                 m[n, j] = 0;
                 SetShowProcMsg("j = "+ j +",m[" +  n +"][" + j + "] = 0");
                 this.Invoke(new Action<object>(value => this.dataGridViewM[j+1, n].Value = value), 0);
@@ -299,8 +299,8 @@ namespace AlgSimulation
             // If w[n] > c this loop does nothing, and the whole row stays 0.
             for (int j = w[n]; j <= c; j++)//重量要小于包的容量
             {
-                HightLightShowSingleLineCode(7);
-                HightLightShowSingleLineCode(8);
+                HighLightShowSingleLineCode(7);
+                HighLightShowSingleLineCode(8);
                 m[n, j] = v[n];
                 SetShowProcMsg("j = "+ j +",m[" +  n +"][" + j + "] = v[" + n +"] = " + m[n, j]);
                 this.Invoke(new Action<object>(value => this.dataGridViewM[j+1, n].Value = value), m[n, j]);
@@ -311,17 +311,17 @@ namespace AlgSimulation
             // 2) 逐步增加物品数至n及容量至c
             for (int i = n - 1; i > 1; i--)
             {
-                HightLightShowSingleLineCode(9);
+                HighLightShowSingleLineCode(9);
                 SetShowProcMsg("i = " + i);
-                HightLightShowSingleLineCode(12);
+                HighLightShowSingleLineCode(12);
                 // Below w[i], item i does not fit, so the value is copied from row i+1.
                 int jmax = Math.Min(w[i] - 1, c);
                 SetShowProcMsg("jmax = " + jmax);
                 for (int j = 0; j <= jmax; j++)
                 {
-                    HightLightShowSingleLineCode(13);
+                    HighLightShowSingleLineCode(13);
                     SetShowProcMsg("j = " + j);
-                    HightLightShowSingleLineCode(14);
+                    HighLightShowSingleLineCode(14);
                     m[i, j] = m[i + 1, j];
                     SetShowProcMsg("m[" + i +"][" + j +"] = m[" + (i + 1) +"][" + j+"] = " + m[i, j]);
                     this.Invoke(new Action<object>(value => this.dataGridViewM[j+1, i].Value = value), (m[i + 1, j]));
@@ -329,9 +329,9 @@ namespace AlgSimulation
                 }
                 for (int j = w[i]; j <= c; j++)
                 {
-                    HightLightShowSingleLineCode(15);
+                    HighLightShowSingleLineCode(15);
                     SetShowProcMsg("j = " + j);
-                    HightLightShowSingleLineCode(16);
+                    HighLightShowSingleLineCode(16);
                     // Either skip item i, or take it and solve items i+1..n with j - w[i]. With
                     // m[i+1,4]=5, w[i]=2, v[i]=4 and m[i+1,2]=3, the result is max(5, 3+4) = 7.
                     m[i, j] = Math.Max(m[i + 1, j], m[i + 1, j - w[i]] + v[i]);
@@ -345,7 +345,7 @@ namespace AlgSimulation
             }
 
             // 3) 特殊情况的处理
-            HightLightShowSingleLineCode(18);
+            HighLightShowSingleLineCode(18);
             // Only m[1,c] is computed in row 1. The other cells of row 1 stay 0, and Traceback
             // reads only m[1,c].
             m[1, c] = m[2, c];
@@ -355,8 +355,8 @@ namespace AlgSimulation
             // The guard keeps c - w[1] from going negative.
             if (c >= w[1])
             {
-                HightLightShowSingleLineCode(19);
-                HightLightShowSingleLineCode(20);
+                HighLightShowSingleLineCode(19);
+                HighLightShowSingleLineCode(20);
                 m[1, c] = Math.Max(m[1, c], m[2, c - w[1]] + v[1]);
                 SetShowProcMsg("m[1][" + c + "] = " + m[1, c]);
                 SetShowProcMsg("m[2][" + (c - w[1]) + "] + v[1] = " + m[2, c - w[1]] + " + " + v[1] + " = " + (m[2, c - w[1]] + v[1]));
@@ -364,7 +364,7 @@ namespace AlgSimulation
                 this.Invoke(new Action<object>(value => this.dataGridViewM[c + 1, 1].Value = value), (Math.Max(m[1, c], m[2, c - w[1]] + v[1])));
                 PauseAndNextStep();
             }
-            HightLightShowSingleLineCode(0);
+            HighLightShowSingleLineCode(0);
         }    
         /// <summary>
         /// 0-1背包最优解的显示方法
@@ -376,46 +376,46 @@ namespace AlgSimulation
         /// <param name="x">存储装入背包的方案的数组</param>
         private void Traceback(int[,] m, int[] w, int c, int n, ref int[] x)
         {
-            HightLightShowSingleLineCode(24);
+            HighLightShowSingleLineCode(24);
             // Each step compares row i with row i+1 at the remaining capacity. Equal values mean
             // item i is not needed for the optimum.
             for (int i = 1; i < n; i++)
             {
-                HightLightShowSingleLineCode(26);
+                HighLightShowSingleLineCode(26);
                 SetShowProcMsg(string.Format("i={0},n={1}", i, n));
                 if (m[i, c] == m[i + 1, c])
                 {
-                    HightLightShowSingleLineCode(28);
+                    HighLightShowSingleLineCode(28);
                     SetShowProcMsg(string.Format("m[{0},{1}] = {2},m[{3},{4}] = {5},二者相等物品{6}不装入,x[{7}] = 0",
                         i, c, m[i, c], i + 1, c, m[i + 1, c],i,i));
-                    HightLightShowSingleLineCode(29);
+                    HighLightShowSingleLineCode(29);
                     x[i] = 0; //二者相等说明物品i不装入
                 }
                 else
                 {
-                    HightLightShowSingleLineCode(30);
-                    HightLightShowSingleLineCode(32);
+                    HighLightShowSingleLineCode(30);
+                    HighLightShowSingleLineCode(32);
                     x[i] = 1;
-                    HightLightShowSingleLineCode(33);
+                    HighLightShowSingleLineCode(33);
                     SetShowProcMsg(string.Format("m[{0},{1}] = {2},m[{3},{4}] = {5},二者不相等物品{6}装入,x[{7}] = 1",
                         i, c, m[i, c], i + 1, c, m[i + 1, c], i, i));
                     // Packing item i uses up w[i], so later rows are read at the smaller capacity.
                     c = c - w[i];
                 }
             }
-            HightLightShowSingleLineCode(36);
+            HighLightShowSingleLineCode(36);
             // Row n is 0 below w[n] and v[n] (at least 1) from w[n] up. So a nonzero m[n,c] means
             // item n fits in what is left.
             x[n] = (m[n, c]==0) ? 0:1 ;
             SetShowProcMsg(string.Format("最后一个，m[{0},{1}] = {2},x[{3}] = {4}",
                 n,c,m[n,c],n,x[n]));
-            HightLightShowSingleLineCode(23);
+            HighLightShowSingleLineCode(23);
         }
         /// <summary>
         /// 背包问题源代码的高亮显示函数
         /// </summary>
         /// <param name="index">要源代码中要高亮显示的代码的数组下标</param>
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             // Called from the worker thread, so the selection change and repaint are marshalled to
             // the UI thread. Each highlight is also a pause point.

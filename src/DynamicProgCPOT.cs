@@ -187,11 +187,11 @@ namespace AlgSimulation
         }
         public void minWeightTriangulation(int n, ref int[,] t, ref int[,] s)
         {
-            HightLightShowSingleLineCode(1);
+            HighLightShowSingleLineCode(1);
             for (int i = 1; i <= n; i++)
             {
-                HightLightShowSingleLineCode(3);
-                HightLightShowSingleLineCode(4);
+                HighLightShowSingleLineCode(3);
+                HighLightShowSingleLineCode(4);
                 t[i, i] = 0; //2个顶点的 多边形 
                 SetShowProcMsg("i = "+i+",t[" + i + "][" + i + "] = 0");
                 this.Invoke(new Action<object>(value => this.dataGridViewT[i, i].Value = value), 0);
@@ -202,14 +202,14 @@ namespace AlgSimulation
             // t[1][2]..t[4][5], then r = 3 fills t[1][3]..t[3][5], and so on up to t[1][5].
             for (int r = 2; r <= n; r++) // 逐步增加顶点数
             {
-                HightLightShowSingleLineCode(5);
+                HighLightShowSingleLineCode(5);
                 for (int i = 1; i <= n - r + 1; i++)
                 { 
-                    HightLightShowSingleLineCode(7);
-                    HightLightShowSingleLineCode(9);
+                    HighLightShowSingleLineCode(7);
+                    HighLightShowSingleLineCode(9);
                     int j = i + r - 1;
                     SetShowProcMsg("r = " + r + ", i = " + i + ", j = " + j);
-                    HightLightShowSingleLineCode(10);
+                    HighLightShowSingleLineCode(10);
                     // t[i][j] is the minimum weight of triangulating the sub-polygon v(i-1)..v(j);
                     // the first candidate takes k = i, i.e. triangle (i-1, i, j) plus the rest
                     // t[i+1][j]. t[i+1][j] is already filled because it spans one vertex fewer,
@@ -223,32 +223,32 @@ namespace AlgSimulation
                     // buttonStart_Click.
                     this.Invoke(new Action<object>(value => this.dataGridViewT[j, i].Value = value), t[i + 1, j] + weight(i - 1, i, j));
                     PauseAndNextStep();
-                    HightLightShowSingleLineCode(11);//s[i][j] = i;
+                    HighLightShowSingleLineCode(11);//s[i][j] = i;
                     SetShowProcMsg("s[" + i + "][" + j + "] = " + i);
                     s[i, j] = i;
                     this.Invoke(new Action<object>(value => this.dataGridViewS[j, i].Value = value), i);
                     PauseAndNextStep();
                     for (int k = i + 1; k < j; k++) //逐步移动顶点k的位置
                     {
-                        HightLightShowSingleLineCode(12);
+                        HighLightShowSingleLineCode(12);
                         SetShowProcMsg("k = " + k);
-                        HightLightShowSingleLineCode(14);
+                        HighLightShowSingleLineCode(14);
                         // Splitting at k gives triangle (i-1, k, j) plus the two sides t[i][k] and
                         // t[k+1][j]; when k + 1 == j that second term is the zero diagonal
                         // t[j][j].
                         int u = t[i, k] + t[k + 1, j] + weight(i - 1, k, j);
                         SetShowProcMsg("u = t[" + i + "][" + k + "] + t[" + (k + 1) + "][" + j + "] + weight(" + (i - 1) + "," + k + "," + j + ") = " + u);
-                        HightLightShowSingleLineCode(15);
+                        HighLightShowSingleLineCode(15);
                         // Strict less-than keeps the smallest k among equal costs, so s[i][j]
                         // records the first split reaching the minimum.
                         if (u < t[i, j])
                         {
-                            HightLightShowSingleLineCode(17);
+                            HighLightShowSingleLineCode(17);
                             SetShowProcMsg("u < t[" + i + "][" + j + "] = " + t[i, j] + ",  t[" + i + "][" + j + "] = u = " + u);
                             t[i, j] = u;
                             this.Invoke(new Action<object>(value => this.dataGridViewT[j, i].Value = value), u);
                             PauseAndNextStep();
-                            HightLightShowSingleLineCode(18);
+                            HighLightShowSingleLineCode(18);
                             SetShowProcMsg("s[" + i + "][" + j + "] = " + k);
                             s[i, j] = k;
                             this.Invoke(new Action<object>(value => this.dataGridViewS[j, i].Value = value), k);
@@ -257,7 +257,7 @@ namespace AlgSimulation
                     }
                 }
             }
-            HightLightShowSingleLineCode(0);
+            HighLightShowSingleLineCode(0);
         }
         /// <summary>
         /// Weight of a triangle is its perimeter in pixels, rounded to the nearest integer.
@@ -299,7 +299,7 @@ namespace AlgSimulation
         /// Each highlighted line is itself a pause point, so one click of the next-step button
         /// advances exactly one displayed code line.
         /// </summary>
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             this.Invoke(new Action(() =>
             {

@@ -276,12 +276,12 @@ namespace AlgSimulation
         /// </summary>
         private void MatrixChain(int[] p, int n, ref int[,] m, ref int[,] s)
         {
-            HightLightShowSingleLineCode(1);
+            HighLightShowSingleLineCode(1);
             for (int i = 1; i <= n; i++)
             {
                 // 矩阵链长度为1
-                HightLightShowSingleLineCode(3);
-                HightLightShowSingleLineCode(4);
+                HighLightShowSingleLineCode(3);
+                HighLightShowSingleLineCode(4);
                 m[i, i] = 0;
                 SetShowProcMsg("i = " + i + ",m[" + i + "][" + i +  "] = 0");
                 this.Invoke(new Action<object>(value => dataGridViewM[i, i].Value = value), 0);
@@ -291,15 +291,15 @@ namespace AlgSimulation
             // 按链的大小r递增计算
             for (int r = 2; r <= n; r++) 
             {
-                HightLightShowSingleLineCode(5);
+                HighLightShowSingleLineCode(5);
                 for (int i = 1; i <= n - r + 1; i++)
                 {
-                    HightLightShowSingleLineCode(7);
-                    HightLightShowSingleLineCode(9);
+                    HighLightShowSingleLineCode(7);
+                    HighLightShowSingleLineCode(9);
                     int j = i + r - 1;
                     SetShowProcMsg("r = " + r + ", i = " + i + ", j = " + j);
 
-                    HightLightShowSingleLineCode(10);
+                    HighLightShowSingleLineCode(10);
                     // Seeds m[i,j] with the split k = i, meaning A[i] alone times A[i+1..j], whose
                     // cost m[i,i] is 0. The k loop then starts at i+1. Example: p = {10,20,5,30}
                     // gives m[1,2] = 10*20*5 = 1000 and m[2,3] = 20*5*30 = 3000.
@@ -313,7 +313,7 @@ namespace AlgSimulation
                     this.Invoke(new Action<object>(value => dataGridViewM[j, i].Value = value), m[i + 1, j] + p[i - 1] * p[i] * p[j]);
                     PauseAndNextStep();
 
-                    HightLightShowSingleLineCode(11);
+                    HighLightShowSingleLineCode(11);
                     SetShowProcMsg("s[" + i + "][" + j + "] = " + i);
                     s[i, j] = i;
                     this.Invoke(new Action<object>(value => dataGridViewS[j, i].Value = value), i);
@@ -321,10 +321,10 @@ namespace AlgSimulation
 
                     for (int k = i + 1; k < j; k++)		// 寻找m[i,j]
                     {
-                        HightLightShowSingleLineCode(12);
+                        HighLightShowSingleLineCode(12);
                         SetShowProcMsg("k = " + k);
 
-                        HightLightShowSingleLineCode(14);
+                        HighLightShowSingleLineCode(14);
                         // Continuing p = {10,20,5,30} for m[1,3]: the seed k=1 costs 0 + 3000 +
                         // 10*20*30 = 9000, and k=2 costs 1000 + 0 + 10*5*30 = 2500. So m[1,3] =
                         // 2500 and s[1,3] = 2. With sizes below 50 and at most 6 matrices, every
@@ -332,17 +332,17 @@ namespace AlgSimulation
                         int t = m[i, k] + m[k + 1, j] + p[i - 1] * p[k] * p[j];
                         SetShowProcMsg("t = m[" + i + "][" + k + "] + m[" + (k + 1) + "][" + j + "] + p[" + (i - 1) + "] * p["+ k + "] * p[" + j + "] = " + t);
 
-                        HightLightShowSingleLineCode(15);
+                        HighLightShowSingleLineCode(15);
                         // The strict comparison keeps the smallest split k when two costs tie.
                         if (t < m[i, j])
                         {
-                            HightLightShowSingleLineCode(17);
+                            HighLightShowSingleLineCode(17);
                             SetShowProcMsg("t < m[" + i + "][" + j + "] = "+  m[i, j] + ",  m[" + i + "][" + j + "] = t = " + t);
                             m[i, j] = t;
                             this.Invoke(new Action<object>(value => dataGridViewM[j, i].Value = value), t);
                             PauseAndNextStep();
 
-                            HightLightShowSingleLineCode(18);
+                            HighLightShowSingleLineCode(18);
                             SetShowProcMsg("s[" + i + "][" + j + "] = " + k);
                             s[i, j] = k;							// 当前取最小时分割点位置
                             this.Invoke(new Action<object>(value => dataGridViewS[j, i].Value = value), k);
@@ -352,7 +352,7 @@ namespace AlgSimulation
                 }
             }
 
-            HightLightShowSingleLineCode(0);
+            HighLightShowSingleLineCode(0);
         }
 
         // s数组记录m[i][j]的断开位置s[i][j],输出矩阵链A[i],...,A[j]的最优计算次序 
@@ -388,7 +388,7 @@ namespace AlgSimulation
         /// the designer. Index 0 is the title comment line, used when nothing is active. Invoke
         /// marshals the change to the UI thread because the caller is the worker thread.
         /// </summary>
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             Invoke(new Action(() =>
             {

@@ -254,28 +254,28 @@ namespace AlgSimulation
         public void Dijkstra(int n, int v, ref int[] dist, ref int[] prev, int[,] c)
         {
             //第1行代码
-            HightLightShowSingleLineCode(1);
+            HighLightShowSingleLineCode(1);
             
-            // Each HightLightShowSingleLineCode number matches an item index in listBoxCode, so
+            // Each HighLightShowSingleLineCode number matches an item index in listBoxCode, so
             // changing the displayed pseudocode means renumbering these calls.
             int maxint = int.MaxValue;
-            HightLightShowSingleLineCode(3);
+            HighLightShowSingleLineCode(3);
             bool[] s = new bool[VertexNum];
             SetShowProcMsg("S集合 " + showSetSMsg(s));
 
             for (int i = 0; i < n; i++)
             {
-                HightLightShowSingleLineCode(4);
+                HighLightShowSingleLineCode(4);
 
-                HightLightShowSingleLineCode(6);
+                HighLightShowSingleLineCode(6);
                 dist[i] = c[v, i];
                 SetShowProcMsg("dist[" + i + "] = c[" + v + "][" + i + "] = " + (dist[i] == int.MaxValue ? "maxint" : dist[i].ToString()));
 
-                HightLightShowSingleLineCode(7);
+                HighLightShowSingleLineCode(7);
                 s[i] = false;
                 SetShowProcMsg("s[" + i + "] = False " + showSetSMsg(s));
 
-                HightLightShowSingleLineCode(8);
+                HighLightShowSingleLineCode(8);
                 if (dist[i] == maxint)
                 {
                     // -1 marks a vertex with no direct edge from the source, where the displayed
@@ -285,29 +285,29 @@ namespace AlgSimulation
                 }
                 else
                 {
-                    HightLightShowSingleLineCode(9);
+                    HighLightShowSingleLineCode(9);
                     prev[i] = v;
                     SetShowProcMsg("prev[" + i + "] = " + v);
                 }
 
             }
-            HightLightShowSingleLineCode(11);
+            HighLightShowSingleLineCode(11);
             // The source's own distance is set to 0 after the loop, overriding c[v,v] which is
             // already 0.
             dist[v] = 0;
             SetShowProcMsg("dist[" + v + "] = 0");
 
-            HightLightShowSingleLineCode(12);
+            HighLightShowSingleLineCode(12);
             s[v] = true;
             SetShowProcMsg("s[" + v + "] = True " + showSetSMsg(s));
 
             // There are n - 1 outer iterations, one per vertex added to S after the source.
             for (int i = 1; i < n; i++)
             {
-                HightLightShowSingleLineCode(13);
+                HighLightShowSingleLineCode(13);
                 SetShowProcMsg("i = " + i);
 
-                HightLightShowSingleLineCode(16);
+                HighLightShowSingleLineCode(16);
                 int temp = maxint;
                 // If no vertex outside S has a dist below maxint, u stays at v. Since s[v] is
                 // already true, marking it again changes nothing.
@@ -315,58 +315,58 @@ namespace AlgSimulation
                 SetShowProcMsg("temp = maxint, u = " + v);
                 for (int j = 0; j < n; j++)
                 {
-                    HightLightShowSingleLineCode(17);
+                    HighLightShowSingleLineCode(17);
                     SetShowProcMsg("j = " + j);
-                    HightLightShowSingleLineCode(18);
+                    HighLightShowSingleLineCode(18);
                     if ((!s[j]) && dist[j] < temp)
                     {
-                        HightLightShowSingleLineCode(19);
-                        HightLightShowSingleLineCode(21);
+                        HighLightShowSingleLineCode(19);
+                        HighLightShowSingleLineCode(21);
                         u = j;
                         SetShowProcMsg("u = " + j);
-                        HightLightShowSingleLineCode(22);
+                        HighLightShowSingleLineCode(22);
                         temp = dist[j];
                         SetShowProcMsg("temp = dist[" + j + "] = " + temp);
                     }
-                    HightLightShowSingleLineCode(24);
+                    HighLightShowSingleLineCode(24);
                 }
-                HightLightShowSingleLineCode(25);
+                HighLightShowSingleLineCode(25);
                 s[u] = true;
                 SetShowProcMsg("s[" + u + "] = True " + showSetSMsg(s));
 
                 for (int j = 0; j < n; j++)
                 {
-                    HightLightShowSingleLineCode(26);
+                    HighLightShowSingleLineCode(26);
                     SetShowProcMsg("j = " + j);
-                    HightLightShowSingleLineCode(27);
+                    HighLightShowSingleLineCode(27);
                     // The c[u,j] < maxint test keeps absent edges out of the sum below.
                     if ((!s[j]) && c[u, j] < maxint)
                     {
-                        HightLightShowSingleLineCode(28);
+                        HighLightShowSingleLineCode(28);
                         SetShowProcMsg("s[" + j + "] = " + s[j].ToString() + ", c[" + u + "][" + j + "] = " + ((maxint == c[u, j] ? "maxint" : c[u, j].ToString())));
-                        HightLightShowSingleLineCode(30);
+                        HighLightShowSingleLineCode(30);
                         int newdist = dist[u] + c[u, j];
                         SetShowProcMsg("newdist = dist[" + u + "] + c[" + u + "][" + j + "] = " + dist[u] + " + " + c[u, j] + " = " + newdist);
                         if (newdist < dist[j])
                         {
-                            HightLightShowSingleLineCode(31);
+                            HighLightShowSingleLineCode(31);
                             SetShowProcMsg("dist[" + j + "] = " + dist[j]);
-                            HightLightShowSingleLineCode(33);
+                            HighLightShowSingleLineCode(33);
                             dist[j] = newdist;
                             SetShowProcMsg("dist[" + j + "] = " + dist[j]);
-                            HightLightShowSingleLineCode(34);
+                            HighLightShowSingleLineCode(34);
                             prev[j] = u;
                             SetShowProcMsg("prev[" + j + "] = " + u);
                         }
                     }
-                    HightLightShowSingleLineCode(37);
+                    HighLightShowSingleLineCode(37);
                 }
 
                 SetShowProcMsg("更新dist");
                 // The table row is written only after the whole relaxation pass for this u.
                 updateDist(s, dist, u.ToString());
             }
-            HightLightShowSingleLineCode(0);
+            HighLightShowSingleLineCode(0);
         }
 
         private string showSetSMsg(bool[] s)
@@ -383,7 +383,7 @@ namespace AlgSimulation
         /// The highlight index is the row in listBoxCode. Setting it and refreshing on the UI
         /// thread repaints that row, and then the worker waits for the next step.
         /// </summary>
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             this.Invoke(new Action(()=>
                 {

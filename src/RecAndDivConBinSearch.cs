@@ -48,20 +48,20 @@ namespace AlgSimulation
                 return ;
             }
 
-            string errorMSg = "亲，请正确填写元素个数!";
+            string errorMsg = "亲，请正确填写元素个数!";
             try
             {
                 elementSum = Int32.Parse(this.textBoxSum.Text);
 
                 if( elementSum <= 0)
                 {
-                    // Thrown only to reach the catch, which shows errorMSg. The exception message
+                    // Thrown only to reach the catch, which shows errorMsg. The exception message
                     // itself goes to the log.
                     throw new Exception("个数不能为负数");
                 }
                 if( elementSum > 12 )
                 {
-                    errorMSg = "亲，个数太多了!";
+                    errorMsg = "亲，个数太多了!";
                     throw new Exception("个数太多");
                 }
 
@@ -118,7 +118,7 @@ namespace AlgSimulation
             catch (Exception ex )
             {
                 LogRecordHelper.WriteLog(ex.Message );
-                MessageBox.Show(errorMSg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(errorMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }  
         }
         
@@ -172,7 +172,7 @@ namespace AlgSimulation
                 return;
             }
             
-            string errorMSg = "亲，请正确填写要查找的元素!";
+            string errorMsg = "亲，请正确填写要查找的元素!";
             try
             {
                 findNum = Int32.Parse(this.textBoxNum.Text);
@@ -187,7 +187,7 @@ namespace AlgSimulation
             catch (Exception ex)
             {
                 LogRecordHelper.WriteLog(ex.Message );
-                MessageBox.Show(errorMSg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(errorMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             } 
         }
         
@@ -228,21 +228,21 @@ namespace AlgSimulation
             // while test, 6 the middle line, 7 the match return, 8 r = m - 1, 9 the else branch
             // and 11 return -1. Keep them in step with the pseudocode items in
             // InitializeComponent.
-            HightLightShowSingleLineCode(2);
+            HighLightShowSingleLineCode(2);
             count = 0;
             int left = 0;
             int right = list.Count - 1;
 
             while (right >= left)
             {
-                HightLightShowSingleLineCode(4);
+                HighLightShowSingleLineCode(4);
                 addProcMsg( string.Format( "l = {0}, r = {1}", left, right));
 
                 // Integer division rounds down: with l = 0 and r = 6 the middle is 3, and with l =
                 // 4 and r = 6 it is 5. There are at most 12 elements, so left + right cannot
                 // overflow.
                 int middle = (left + right) / 2;
-                HightLightShowSingleLineCode(6);
+                HighLightShowSingleLineCode(6);
                 addProcMsg(string.Format("m = {0}", middle));
 
                 // The arrow tip sits circleRadius (23) below the element's center. The circle
@@ -258,25 +258,25 @@ namespace AlgSimulation
 
                 if ( findNum == list[middle].num)
                 {
-                    HightLightShowSingleLineCode(7);
+                    HighLightShowSingleLineCode(7);
                     return middle;
                 }
 
                 if ( findNum < list[middle].num)
                 {
-                    HightLightShowSingleLineCode(8);
+                    HighLightShowSingleLineCode(8);
                     right = middle - 1;
                     addProcMsg(string.Format("r = m - 1,r = {0}", right));
                 }
                 else
                 {
                     left = middle + 1;
-                    HightLightShowSingleLineCode(9);
+                    HighLightShowSingleLineCode(9);
                     addProcMsg(string.Format("l = m + 1,l = {0}", left));
                 }
             }
 
-            HightLightShowSingleLineCode(11);
+            HighLightShowSingleLineCode(11);
             return -1;
         }
 
@@ -316,7 +316,7 @@ namespace AlgSimulation
             }
         }
 
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             Invoke(new Action(()=>{
                 this.SelectedCodeIndex =  index;

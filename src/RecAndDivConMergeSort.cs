@@ -262,8 +262,8 @@ namespace AlgSimulation
             // The MergeSort calls below run only on the worker thread started in
             // buttonStart_Click. Every UI change goes through Invoke or through the lists that
             // panel_Paint reads.
-            HightLightShowSingleLineCode(2);
-            HightLightShowSingleLineCode(4);
+            HighLightShowSingleLineCode(2);
+            HighLightShowSingleLineCode(4);
             // Ranges with 0 or 1 elements fall through without logging, underlining or pausing
             // beyond the code-line highlights.
             if (left < right)//至少有2个元素
@@ -275,7 +275,7 @@ namespace AlgSimulation
 
                 //取中点将数组分成左右两半
                 int middle = (left + right) / 2;//取中点
-                HightLightShowSingleLineCode(7);
+                HighLightShowSingleLineCode(7);
                 SetShowMsg("middle = " + middle);
                 //对左边的排序
                 string msg1 = "对位置{0}--{1}排序，left = {2}，right = {3}";
@@ -305,7 +305,7 @@ namespace AlgSimulation
                 PauseSorting();
 
                 #endregion
-                HightLightShowSingleLineCode(10);
+                HighLightShowSingleLineCode(10);
                 MergeSort(a, left, middle);
                 SetShowMsg(string.Format("位置{0}--{1}排序完成", left, middle));//排序完成
                 #region "删除吧一次处理完的下划线"
@@ -340,7 +340,7 @@ namespace AlgSimulation
                 PauseSorting();
 
                 #endregion
-                HightLightShowSingleLineCode(13);
+                HighLightShowSingleLineCode(13);
                 MergeSort(a, middle + 1, right);
                 SetShowMsg(string.Format("位置{0}--{1}排序完成", middle + 1, right));//排序完成
                 #region "删除吧一次处理完的下划线"
@@ -350,18 +350,18 @@ namespace AlgSimulation
                 UnderLineYAdder -= 2;
 
                 #endregion
-                HightLightShowSingleLineCode(16);
+                HighLightShowSingleLineCode(16);
                 //合并到数组b
                 int[] b = new int[right - left + 1];
                 PauseSorting();
-                HightLightShowSingleLineCode(19);
+                HighLightShowSingleLineCode(19);
                 Merge(a, b, left, middle, right);
                 PauseSorting();
                 //将排序结果b复制回数组a
                 CopyInMerge = false;
-                HightLightShowSingleLineCode(24);
+                HighLightShowSingleLineCode(24);
                 Copy(a, b, left, 0, right - left + 1);
-                HightLightShowSingleLineCode(25);
+                HighLightShowSingleLineCode(25);
                 SetShowMsg(string.Format("位置{0}--{1}排序完成", left, right));//排序完成
             }
         }
@@ -376,8 +376,8 @@ namespace AlgSimulation
         /// <param name="right">第二堆数据的终止下标</param>
         private void Merge(int[] a, int[] b, int left, int middle, int right)
         {
-            HightLightShowSingleLineCode(30);
-            HightLightShowSingleLineCode(32);
+            HighLightShowSingleLineCode(30);
+            HighLightShowSingleLineCode(32);
             int i = 0;
             int left1 = middle + 1;
             SetShowMsg("i = " + i + "，left1 = " + left1);
@@ -386,39 +386,39 @@ namespace AlgSimulation
 
             MergeDataList.Clear();
             this.MergeDataMsg += "\n合并数据：";
-            HightLightShowSingleLineCode(33);
+            HighLightShowSingleLineCode(33);
             //左右数组归并
             while (left <= middle || left1 <= right)
             {
-                HightLightShowSingleLineCode(35);
+                HighLightShowSingleLineCode(35);
                 // The left half is used up, so the rest of the right half is already in order and
                 // is copied to b as one block.
                 if (left == middle + 1)//左边元素归并完了
                 {
                     this.CopyInMerge = true;
-                    HightLightShowSingleLineCode(38);
+                    HighLightShowSingleLineCode(38);
                     //从a数组元素left1开始赋值
                     Copy(b, a, i, left1, right - left1 + 1);
                     break;
                 }
-                HightLightShowSingleLineCode(40);
+                HighLightShowSingleLineCode(40);
                 // The right half is used up, so the remaining left elements are copied to b in one
                 // block.
                 if (left1 == right + 1)//右边元素归并完了
                 {
                     this.CopyInMerge = true;
-                    HightLightShowSingleLineCode(43);
+                    HighLightShowSingleLineCode(43);
                     //从a数组元素left开始赋值
                     Copy(b, a, i, left, middle - left + 1);
                     break;
                 }
-                HightLightShowSingleLineCode(45);
+                HighLightShowSingleLineCode(45);
                 // Only a strictly larger left value lets the right element go first. Equal values
                 // take the left one, which keeps equal keys in their original order.
                 if (a[left] > a[left1])//右边元素小于左边元素，取右边的
                 {
                     b[i] = a[left1];
-                    HightLightShowSingleLineCode(47);
+                    HighLightShowSingleLineCode(47);
                     // Clearing all circles first leaves exactly one circled element, the one just
                     // taken.
                     SetShowCircleIndex(-1);//隐藏所有的圈圈显示
@@ -429,15 +429,15 @@ namespace AlgSimulation
                     SetShowMsg(MergeDataMsg);
                     PauseSorting();//模拟运行过程
                     left1++;
-                    HightLightShowSingleLineCode(48);
+                    HighLightShowSingleLineCode(48);
                     i++;
-                    HightLightShowSingleLineCode(49);
+                    HighLightShowSingleLineCode(49);
                 }
                 else//左边元素小于等于右边元素，取左边
                 {
-                    HightLightShowSingleLineCode(52);
+                    HighLightShowSingleLineCode(52);
                     b[i] = a[left];
-                    HightLightShowSingleLineCode(53);
+                    HighLightShowSingleLineCode(53);
                     SetShowCircleIndex(-1);//隐藏所有的圈圈显示
                     SetShowCircleIndex(left);//显示圈圈
                     MergeDataList.Add(a[left]);//添加到归并列表
@@ -446,9 +446,9 @@ namespace AlgSimulation
                     SetShowMsg(MergeDataMsg);
                     PauseSorting();//模拟运行过程
                     left++;
-                    HightLightShowSingleLineCode(54);
+                    HighLightShowSingleLineCode(54);
                     i++;
-                    HightLightShowSingleLineCode(55);
+                    HighLightShowSingleLineCode(55);
                 }
             }
             SetShowCircleIndex(-1);//隐藏所有的圈圈显示
@@ -517,7 +517,7 @@ namespace AlgSimulation
         /// 高亮显示单行代码(1,2,3...)
         /// </summary>
         /// <param name="index">要高亮显示的代码行的行索引</param>
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             // The index is a row of listBoxCode. Even with this body, the call waits for a
             // synchronous round trip to the UI thread.

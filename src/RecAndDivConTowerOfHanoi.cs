@@ -313,7 +313,7 @@ namespace AlgSimulation
             // The numbers are row indexes in listBoxCode, with row 0 as the comment line: 1 is the
             // signature, 3 is the if, 5 and 10 are the moves, 7 is the else, and 9 and 11 are the
             // recursive calls.
-            this.HightLightShowSingleLineCode(1);
+            this.HighLightShowSingleLineCode(1);
             
             this.addProcMsg(string.Format("n={0},{1}为源塔，{2}为目的塔，{3}为过渡塔", n, a.PillarName, b.PillarName, c.PillarName));
             // Invoke is needed because hanoi runs on the worker thread, and the text boxes can
@@ -327,27 +327,27 @@ namespace AlgSimulation
                 })
                 );
 
-            this.HightLightShowSingleLineCode(3); 
+            this.HighLightShowSingleLineCode(3); 
 
             if (n == 1)
             {
-                this.HightLightShowSingleLineCode(5);  
+                this.HighLightShowSingleLineCode(5);  
                 move(a, b);
             }
             else
             {
-                this.HightLightShowSingleLineCode(7);  
-                this.HightLightShowSingleLineCode(9);  
+                this.HighLightShowSingleLineCode(7);  
+                this.HighLightShowSingleLineCode(9);  
 
                 // This log line reports the step that is about to happen: n-1 plates go from a to
                 // c, using b as the spare, which matches the arguments of the call below.
                 this.addProcMsg(string.Format("将{0}上的{1}个盘子借助{2}移动到{3}上", a.PillarName, n - 1, b.PillarName, c.PillarName));
                 hanoi(n - 1, a, c, b);
 
-                this.HightLightShowSingleLineCode(10);  
+                this.HighLightShowSingleLineCode(10);  
                 move(a, b);  
 
-                this.HightLightShowSingleLineCode(11);  
+                this.HighLightShowSingleLineCode(11);  
                 this.addProcMsg(string.Format("将{0}上的{1}个盘子借助{2}移动到{3}上", c.PillarName, n - 1, a.PillarName, b.PillarName));
                 hanoi(n - 1, c, b, a);
             }
@@ -406,7 +406,7 @@ namespace AlgSimulation
         /// 高亮显示代码
         /// </summary>
         /// <param name="index">第index行代码</param>
-        private void HightLightShowSingleLineCode(int index)
+        private void HighLightShowSingleLineCode(int index)
         {
             // Highlighting happens on the UI thread through Invoke. PauseProc is then called on
             // the worker thread, so every highlighted line is also a pause point.
