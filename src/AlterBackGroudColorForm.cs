@@ -243,12 +243,11 @@ namespace AlgSimulation
         int adder = 15;
         private void panelBGC_Paint(object sender, PaintEventArgs e)
         {
-            Bitmap bitmap = null;
             // The grid is drawn into DrawBitmap once; later paints only copy the cached image onto
             // the panel.
             if (DrawBitmap == null)
             {
-                bitmap = new Bitmap(panelBGC.Size.Width, panelBGC.Size.Height);
+                Bitmap bitmap = new Bitmap(panelBGC.Size.Width, panelBGC.Size.Height);
                 Graphics g = Graphics.FromImage(bitmap);
                 g.Clear(Color.White);
 
